@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Renbevio.Business.Services
+{
+    public interface IImageManager
+    {
+        void GetLogosAround(string baseUrl, List<int> ar);
+        string GetImagePathForLogo(int agencyId);
+        string GetImageUrlForLogo(int agencyId);
+    }
+}

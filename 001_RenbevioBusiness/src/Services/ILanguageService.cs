@@ -1,0 +1,7 @@
+namespace Renbevio.Business.Services
+{
+    public interface ILanguageService
+    {
+        string GetString(string key);
+    }
+}

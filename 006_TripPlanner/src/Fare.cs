@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace TripPlanner
+{
+    /// <summary>
+    /// Wrapper holding the list of fare entries.
+    /// </summary>
+    public class Fare
+    {
+        [JsonPropertyAttribute("fare1Field")]
+        public IList<Fare1> fare1 { get; set; }
+    }
+}
