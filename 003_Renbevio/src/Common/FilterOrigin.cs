@@ -11,6 +11,11 @@ namespace Renbevio.Common
         Planner,
         Feedback,
         Global,
-        Map
+        Map,
+        AroundMe,
+        General,
+        Filter,
+        AsAny,
+        MapService
     }
 }

@@ -23,7 +23,10 @@ namespace Renbevio.Common
     {
         expand_steps = 0,
         collapse_steps = 1,
-        empty_img = 2
+        empty_img = 2,
+        NoSteps = 3,
+        Expanded = 4,
+        Collapsed = 5
     }
 }
 
@@ -46,7 +49,9 @@ namespace Renbevio.Common
         BusRoute,
         RouteSchedule,
         Deal,
-        General
+        General,
+        Route,
+        Schedule
     }
 }
 namespace Renbevio.Common
@@ -86,7 +91,11 @@ namespace Renbevio.Common
         bus_trip_planner,
         subway_trip_planner,
         Unkown,
-        empty_img
+        empty_img,
+        Walk,
+        Station,
+        Bus,
+        Train
     }
 }
 namespace Renbevio.Common
@@ -104,6 +113,17 @@ namespace Renbevio.Common
         mid1,
         mid2,
         end1,
-        end2
+        end2,
+        Walk,
+        WalkUp,
+        Transit,
+        WalkDeparture,
+        WalkArrival,
+        Step,
+        StepStart,
+        StepEnd,
+        Line,
+        Departure,
+        Arrival
     }
 }

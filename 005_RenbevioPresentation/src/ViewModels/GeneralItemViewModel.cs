@@ -55,7 +55,7 @@ namespace Renbevio.Presentation.ViewModels
 
 		private void SetItem(General_Arround_Object item)
 		{
-			ItemType = ItemType.NonTransport;
+			ItemType = ItemType.General;
 			Id = item.Item_ID;
 			Name = item.Name;
 			Details = item.Description;

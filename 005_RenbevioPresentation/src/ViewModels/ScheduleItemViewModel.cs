@@ -106,7 +106,7 @@ namespace Renbevio.Presentation.ViewModels
             var r = pr.Route_Info;
             r.Sign = pr.Sign;
             InitRoute(r);
-            ItemType = ItemType.Schedules;
+            ItemType = ItemType.Schedule;
             ScheduleLoaded = false;
             PatternLoaded = false;
             LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>();
@@ -475,7 +475,7 @@ namespace Renbevio.Presentation.ViewModels
                     async () =>
                     {
                         Favorite_Item fav = new Favorite_Item();
-                        fav.Item_Type = Favorite_Item.Favorites_Type.AS_ROUTE_STOP;
+                        fav.Item_Type = Favorite_Item.Favorites_Type.Route_Stop_Pair;
                         fav.Route_Stop = new Route_Stop_Pair { Agency_ID = Route.Agency_ID, Internal_Route_ID = Route.Internal_Route_ID, Internal_Stop_ID = _currentStop.Internal_Stop_ID };
 
                         // The wished-for state is the opposite of the current state. The local

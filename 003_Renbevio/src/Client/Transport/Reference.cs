@@ -386,6 +386,75 @@ namespace Renbevio.Client.Transport {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Check_Boxes_Selection = 6,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            CmnHelp = 7,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Comment = 8,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            EXCLUSIVE_MULTISELECT = 9,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Email = 10,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Email_Receipts = 11,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MULTISELECT_MULTIPLE = 12,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            MULTISELECT_SINGLE = 13,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            One_line_question = 14,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Phone = 15,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ProblemReport = 16,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            ProblemSubmit = 17,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Question = 18,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            RATING = 19,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Render_Message = 20,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SetupFirst = 21,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            SetupSuccessful = 22,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            TEXT = 23,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Title_With_Literal_Answer = 24,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Title_With_Selection_Answer = 25,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            YESNO = 26,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            multiple_selection = 27,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            single_selection = 28,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            yesno = 29,
         }
     }
 }

@@ -231,6 +231,12 @@ namespace Renbevio.Client.User {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Not_For_Display = 3,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Moving_Buses = 4,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            User_Stop_Selected = 5,
         }
     }
 }

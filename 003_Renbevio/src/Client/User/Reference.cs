@@ -793,6 +793,12 @@ namespace Renbevio.Client.User {
             
             [System.Runtime.Serialization.EnumMemberAttribute()]
             Bus = 6,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Deal = 7,
+            
+            [System.Runtime.Serialization.EnumMemberAttribute()]
+            Transport = 8,
         }
     }
 

@@ -24,6 +24,8 @@ namespace Renbevio.Common.Infrastructure
         Default,
         MonthYear,
 	    Time,
-	    Time24
+	    Time24,
+	    Date,
+	    Time12
     }
 }
