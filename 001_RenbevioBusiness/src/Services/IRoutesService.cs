@@ -12,7 +12,7 @@ namespace Renbevio.Business.Services
 	{
 		List<Public_Transport_Near_By_Route> GetRoutesAround();
 		Task<List<Pattern_Flat_Item>> GetFlattenRoutes();
-		List<General_Arround_Object> GetGeneralItems();
+		List<Renbevio.Client.User.General_Arround_Object> GetGeneralItems();
 
 		/// <summary>
 		/// Raised when the nearby items collection changes; the bool argument carries a flag with
@@ -30,7 +30,7 @@ namespace Renbevio.Business.Services
 		Task RequestAround();
 		Task UpdateMapForAround();
 
-		Task SelectRoute(Public_Transport_Route route);
+		Task SelectRoute(Renbevio.Client.Transport.Public_Transport_Route route);
 		void SetStopAndSign(int stopId, int routeId, string headsign);
 		/// <summary>
 		/// Returns the values in the order stop id, route id, headsign, which differs from the
