@@ -4,7 +4,6 @@ using MvvmCross.Platform;
 using Renbevio.Common;
 using Renbevio.Presentation.Framework;
 using MvvmCross.Platform.IoC;
-using Renbevio.Presentation.Views;
 
 namespace Renbevio.Presentation
 {

@@ -5,8 +5,6 @@ using Renbevio.Client.User;
 using Renbevio.Common;
 using Renbevio.Presentation.Extentions;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Messages;
-using PeldaLor.Presentation.Resources;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;

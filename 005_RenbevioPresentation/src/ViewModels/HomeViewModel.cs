@@ -17,7 +17,7 @@ namespace Renbevio.Presentation.ViewModels
 
         public string Filter
         {
-            get { return this.GetValue(null); }
+            get { return this.GetValue<string>(null); }
             set { this.SetValue(value); }
         }
 

@@ -20,7 +20,6 @@ using Renbevio.Common.Google;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Presentation.Extentions;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Models;
 using MvvmCross.Platform;
 using MvvmCross.Plugins.WebBrowser;
 using TripPlanner;

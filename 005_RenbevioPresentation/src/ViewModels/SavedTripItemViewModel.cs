@@ -1,7 +1,7 @@
 using Renbevio.Business.Services;
 using Renbevio.Common;
 using Renbevio.Presentation.Framework;
-using LorroTec_TripReader;
+using itinerary = TripPlanner.Itineraries;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Newtonsoft.Json;
@@ -53,7 +53,7 @@ namespace Renbevio.Presentation.ViewModels
         {
             get
             {
-                return Itinerary.legs[Itinerary.legs.Length -1].to.name;
+                return Itinerary.legs[Itinerary.legs.Count -1].to.name;
             }
         }
 

@@ -14,7 +14,6 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 using Renbevio.Client.User;
 using Renbevio.Common.Utils;
-using Renbevio.Business.TripPlannerService;
 using MvvmCross.Platform.UI;
 using Renbevio.Client.Transport;
 using Renbevio.Business.Services.LocationService;
@@ -61,7 +60,7 @@ namespace Renbevio.Presentation.ViewModels
 
         public Route_Pattern_Details Pattern { get; set; }
 
-        public Public_Transport_Route Route { get; set; }
+        public Renbevio.Client.Transport.Public_Transport_Route Route { get; set; }
 
         public string TypeName { get { return RouteType.ToString().ToLower(); } }
 
@@ -93,7 +92,7 @@ namespace Renbevio.Presentation.ViewModels
 
         public string Sign { get { return _sign; } }
 
-        public Public_Transport_Route.Ravaliable_Route_Types RouteType { get; set; }
+        public Renbevio.Client.Transport.Public_Transport_Route.Ravaliable_Route_Types RouteType { get; set; }
 
         #endregion
 
@@ -122,7 +121,7 @@ namespace Renbevio.Presentation.ViewModels
         /// <summary>
         /// Services are resolved before any field that uses them is set.
         /// </summary>
-        private void InitRoute(Public_Transport_Route r)
+        private void InitRoute(Renbevio.Client.Transport.Public_Transport_Route r)
         {
             InitServices();
             Route = r;
@@ -550,7 +549,7 @@ namespace Renbevio.Presentation.ViewModels
                     });
                 }
 
-                if (await _mapService.SetPath(polyline, pattern.Stops.Select(x => x.ToUserStop()).ToList(), lineColor: LineColor.ARGB, shapeId: ShapeId))
+                if (await _mapService.SetPath(polyline, pattern.Stops.Select(x => x.ToUserStop()).ToList(), color: LineColor.ARGB, shapeId: ShapeId))
                 {
                     _mapService.OverlayMaker(_currentStop.Name, false);
                     InvokeOnMainThread(async () => { await _mapService.RefreshGeneralIcons(); });

@@ -8,7 +8,6 @@ using Renbevio.Client.Transport;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Presentation.Extentions;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Messages;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Platform;
 

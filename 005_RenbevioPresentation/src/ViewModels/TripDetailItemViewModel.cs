@@ -8,7 +8,6 @@ using Renbevio.Common;
 using Renbevio.Common.Utils;
 using Renbevio.Presentation.Extentions;
 using Renbevio.Presentation.Framework;
-using PeldaLor.Presentation.Resources;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using MvvmCross.Platform.UI;

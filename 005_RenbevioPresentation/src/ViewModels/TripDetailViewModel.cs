@@ -15,6 +15,7 @@ using System.Linq;
 using System.Globalization;
 using Renbevio.Common.Utils;
 using Newtonsoft.Json;
+using LocationService = Renbevio.Business.Services.LocationService;
 
 namespace Renbevio.Presentation.ViewModels
 {
