@@ -32,6 +32,8 @@ namespace Renbevio.Client
             var request = new System_Login_Request
             {
                 IMEI = imei,
+                Profile_ID = imei,
+                Authentication_Metod = System_Login_RequestAuthentication_Method_Type.By_Profile_ID,
                 Application_Version = version,
                 User_Login_Time = DateTime.Now
             };

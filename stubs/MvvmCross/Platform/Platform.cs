@@ -9,13 +9,13 @@ namespace MvvmCross.Platform.Core
     /// <summary>Runs an action on the UI thread; a platform registers its own in the IoC container.</summary>
     public interface IMvxMainThreadDispatcher
     {
-        bool RequestMainThreadAction(Action action);
+        bool RequestMainThreadAction(Action action, bool maskExceptions = true);
     }
 
     /// <summary>Default dispatcher where there is no UI thread: runs the action at once on the caller's thread.</summary>
     public class MvxInlineMainThreadDispatcher : IMvxMainThreadDispatcher
     {
-        public virtual bool RequestMainThreadAction(Action action)
+        public virtual bool RequestMainThreadAction(Action action, bool maskExceptions = true)
         {
             action();
             return true;
