@@ -20,6 +20,7 @@ using System.Reactive;
 using System.Reactive.Subjects;
 using Android.Support.V4.Content;
 using System.Globalization;
+using Public_Transport_Route = Renbevio.Client.User.Public_Transport_Route;
 
 namespace Renbevio.Droid.Infrastructure
 {

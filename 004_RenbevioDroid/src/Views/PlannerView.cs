@@ -10,7 +10,6 @@ using Renbevio.Presentation.ViewModels;
 using MvvmCross.Droid.Views;
 using Renbevio.Business.Analytics;
 using MvvmCross.Droid.Support.V7.RecyclerView;
-using Renbevio.Droid.Controls.ItemDecoration;
 using MvvmCross.Platform;
 using MvvmCross.Binding.Droid.BindingContext;
 using MvvmCross.Binding.Droid.Views;
