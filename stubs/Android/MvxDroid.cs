@@ -220,6 +220,20 @@ namespace MvvmCross.Droid.Views
         public override void SetContentView(int layoutResID) => SetContentView(BindingContext.BindingInflate(layoutResID, null));
     }
 
+    /// <summary>The launcher of an MvvmCross app: on create it runs the app's Setup (the MvxAndroidSetup of the activity's assembly), then the app start, and leaves the stack.</summary>
+    public class MvxSplashScreenActivity : Activity
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            var setupType = GetType().Assembly.GetTypes().First(t => typeof(MvvmCross.Droid.Platform.MvxAndroidSetup).IsAssignableFrom(t) && !t.IsAbstract);
+            Device.ResourceClass ??= setupType.Assembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
+            ((MvvmCross.Core.Platform.MvxSetup)Activator.CreateInstance(setupType, Device.Application)).Initialize();
+            Finish();
+            Mvx.Resolve<IMvxAppStart>().Start();
+        }
+    }
+
     public class MvxActivity<TViewModel> : MvxActivity where TViewModel : class, IMvxViewModel
     {
         public new TViewModel ViewModel { get => (TViewModel)base.ViewModel; set => base.ViewModel = value; }
