@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.ServiceModel;
 using System.Threading.Tasks;
 using Renbevio.Client.Transport;
 using Renbevio.Client.User;
@@ -27,6 +28,10 @@ namespace Renbevio.Client
             return Logins.TryGetValue(proxy, out login) ? login : null;
         }
 
+        /// <summary>
+        /// The device's security key, or null when the server cannot be reached (the callers
+        /// retry on null).
+        /// </summary>
         public static async Task<byte[]> System_Login_ResponseAsync(this iGARLATOR_User proxy, string imei, string version)
         {
             var request = new System_Login_Request
@@ -37,14 +42,31 @@ namespace Renbevio.Client
                 Application_Version = version,
                 User_Login_Time = DateTime.Now
             };
-            var login = await Task.Factory.FromAsync(proxy.BeginM_User_Login, proxy.EndM_User_Login, request, null);
-            Logins.AddOrUpdate(proxy, login);
-            return login.SecurityID_KEY;
+            try
+            {
+                var login = await Task.Factory.FromAsync(proxy.BeginM_User_Login, proxy.EndM_User_Login, request, null);
+                Logins.AddOrUpdate(proxy, login);
+                return login.SecurityID_KEY;
+            }
+            catch (Exception e) when (e is CommunicationException || e is TimeoutException)
+            {
+                return null;
+            }
         }
 
-        public static Task<bool> GarlaTor_PingAsync(this iGARLATOR_User proxy)
+        /// <summary>
+        /// Whether the server answers; false when it cannot be reached.
+        /// </summary>
+        public static async Task<bool> GarlaTor_PingAsync(this iGARLATOR_User proxy)
         {
-            return Task.Factory.FromAsync(proxy.BeginServer_OK, proxy.EndServer_OK, null);
+            try
+            {
+                return await Task.Factory.FromAsync(proxy.BeginServer_OK, proxy.EndServer_OK, null);
+            }
+            catch (Exception e) when (e is CommunicationException || e is TimeoutException)
+            {
+                return false;
+            }
         }
 
         public static Task Set_User_Positions_ToAsync(this iGARLATOR_User proxy, byte[] securityId, User_Reported_Position last, List<User_Reported_Position> positions, int distance)

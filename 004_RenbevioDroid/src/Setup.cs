@@ -34,9 +34,19 @@ namespace Renbevio.Droid
         {
         }
 
+        /// <summary>
+        /// The edition is a setting of the device: RENBEVIO_EDITION=Monitoring starts the
+        /// monitoring edition, anything else the rider's.
+        /// </summary>
         protected override IMvxApplication CreateApp()
         {
-            return new App(App.AppType.Renbevio);
+            App.AppType edition;
+            return new App(Enum.TryParse(Setting("RENBEVIO_EDITION", "Renbevio"), out edition) ? edition : App.AppType.Renbevio);
+        }
+
+        private static string Setting(string name, string defaultValue)
+        {
+            return Environment.GetEnvironmentVariable(name) ?? defaultValue;
         }
 
         protected override System.Collections.Generic.IEnumerable<Type> ValueConverterHolders => new[] { typeof(AppConverters) };
@@ -61,6 +71,14 @@ namespace Renbevio.Droid
             Mvx.LazyConstructAndRegisterSingleton<ITextToSpeechService, DroidTextToSpeechService>();
             Mvx.LazyConstructAndRegisterSingleton<IMessageService, MessageService>();
             Mvx.LazyConstructAndRegisterSingleton<IAnalyticsService, AnalyticsService>();
+            Mvx.RegisterSingleton(new MailSenderSettings
+            {
+                Host = Setting("RENBEVIO_SMTP_HOST", "localhost"),
+                Port = int.Parse(Setting("RENBEVIO_SMTP_PORT", "2525")),
+                From = Setting("RENBEVIO_MAIL_FROM", "monitoring@renbevio.example"),
+                To = Setting("RENBEVIO_MAIL_TO", "operations@renbevio.example")
+            });
+            Mvx.LazyConstructAndRegisterSingleton<IMailSender, MailSender>();
 
             typeof(UserService).Assembly.CreatableTypes().EndingWith("Service").AsInterfaces().RegisterAsLazySingleton();
             Mvx.LazyConstructAndRegisterSingleton<IDbDownloader, DbDownloader>();

@@ -28,13 +28,14 @@ namespace Renbevio.Presentation
             // as a lazy singleton, built on first resolve.
             CreatableTypes().EndingWith("Service").AsInterfaces().RegisterAsLazySingleton();
 
-			// Both editions start at HomeViewModel. Any other AType value registers no start.
+			// The rider edition starts at HomeViewModel, the monitoring edition at
+			// MonitoringViewModel. Any other AType value registers no start.
 			switch (AType) {
 			case AppType.Renbevio:
 				RegisterAppStart<HomeViewModel>();
 				break;
 			case AppType.Monitoring:
-				RegisterAppStart<HomeViewModel>();
+				RegisterAppStart<MonitoringViewModel>();
 				break;
 			}
         }

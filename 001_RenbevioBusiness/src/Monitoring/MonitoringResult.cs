@@ -38,6 +38,7 @@ namespace Renbevio.Business.Monitoring
             {
                 _success = value;
                 MonitoringTime = DateTime.Now;
+                MaxFailureReached = false;
 
                 if (_success)   // test OK
                 {

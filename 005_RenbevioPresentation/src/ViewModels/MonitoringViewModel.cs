@@ -91,7 +91,7 @@ namespace Renbevio.Presentation.ViewModels
 		}
 
 		/// <summary>
-		/// One result can lead to an alert mail, a recovery mail, both, or none.
+		/// One result leads to an alert mail, a recovery mail, or none.
 		/// </summary>
 		private void ProcessResult(MonitoringResult res)
 		{
