@@ -12,7 +12,7 @@ namespace Renbevio.Business.BP
         public ProviderService()
         {
             var config = new ProviderConfiguration();
-            Task.Run(async () => _agenciesAround = await config.GetAgencies());
+            Task.Run(async () => _agenciesAround = await config.GetAgencies()).Wait();
         }
 
         public List<Agency> GetAgenciesAround()

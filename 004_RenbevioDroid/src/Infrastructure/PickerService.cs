@@ -79,6 +79,7 @@ namespace Renbevio.Droid.Infrastructure
 	        {
                 case DateType.MonthYear:
                     return GetDateMonthYear(startDate);
+                case DateType.Time:
                 case DateType.Time12:
                     return GetTime(startDate, false);
                 case DateType.Time24:

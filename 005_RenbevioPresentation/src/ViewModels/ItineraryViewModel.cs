@@ -69,8 +69,8 @@ namespace Renbevio.Presentation.ViewModels
         {
             get
             {
-                // Shown in whole hours, so waits under 30 minutes round to "0".
-                return Waiting.TotalHours.ToString("F0");
+                // Shown in whole minutes.
+                return Waiting.TotalMinutes.ToString("F0");
             }
         }
         public string Walk

@@ -75,18 +75,19 @@ namespace Renbevio.Presentation.ViewModels
 		/// </summary>
 		public ICommand Send => this.GetCommand(async () =>
 		{
-			// Throws if Send runs before Init has set Questionnaires.
-			foreach (QuestionnaireViewModel item in Questionnaires)
-			{
-				foreach (ReportItemViewModel i in item.Items)
-				{
-					CollectData(i);
-				}
-			}
-
 			var res = await _messageService.SendReport();
 			if (res != null)
 			{
+				// Collected only once the form is confirmed, so a cancelled form leaves nothing
+				// behind to be sent again. Throws if Send runs before Init has set Questionnaires.
+				foreach (QuestionnaireViewModel item in Questionnaires)
+				{
+					foreach (ReportItemViewModel i in item.Items)
+					{
+						CollectData(i);
+					}
+				}
+
 				var isSuccess = await _reportSerivce.SendReport(res).ShowProgress();
 
 				if (isSuccess)

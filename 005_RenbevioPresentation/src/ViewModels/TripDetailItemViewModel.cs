@@ -182,7 +182,7 @@ namespace Renbevio.Presentation.ViewModels
 			{
 				get
 				{
-					if (_step.relativeDirection.ToString().ToLower() == "continue")
+					if (((relativeDirection)_step.relativeDirection).ToString().ToLower() == "continue")
 					{
 						return string.Format(_languageService.GetString("direction"), Direction, Street, Distance);
 					}
