@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Threading.Tasks;
 using Renbevio.Client.Transport;
@@ -19,20 +18,10 @@ namespace Renbevio.Client
     /// </summary>
     public static class UserProxyExtensions
     {
-        private static readonly ConditionalWeakTable<iGARLATOR_User, System_Login_Response> Logins =
-            new ConditionalWeakTable<iGARLATOR_User, System_Login_Response>();
-
-        internal static System_Login_Response LastLogin(this iGARLATOR_User proxy)
-        {
-            System_Login_Response login;
-            return Logins.TryGetValue(proxy, out login) ? login : null;
-        }
-
         /// <summary>
-        /// The device's security key, or null when the server cannot be reached (the callers
-        /// retry on null).
+        /// The login of a device, or null when the server cannot be reached.
         /// </summary>
-        public static async Task<byte[]> System_Login_ResponseAsync(this iGARLATOR_User proxy, string imei, string version)
+        public static async Task<System_Login_Response> M_User_LoginAsync(this iGARLATOR_User proxy, string imei, string version)
         {
             var request = new System_Login_Request
             {
@@ -44,9 +33,7 @@ namespace Renbevio.Client
             };
             try
             {
-                var login = await Task.Factory.FromAsync(proxy.BeginM_User_Login, proxy.EndM_User_Login, request, null);
-                Logins.AddOrUpdate(proxy, login);
-                return login.SecurityID_KEY;
+                return await Task.Factory.FromAsync(proxy.BeginM_User_Login, proxy.EndM_User_Login, request, null);
             }
             catch (Exception e) when (e is CommunicationException || e is TimeoutException)
             {

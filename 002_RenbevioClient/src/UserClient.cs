@@ -60,7 +60,7 @@ namespace Renbevio.Client
 
 
             return
-                await _proxy.System_Login_ResponseAsync(IMEI, Version);
+                await System_Login_ResponseAsync(IMEI, Version);
 
         }
         #endregion

@@ -50,8 +50,10 @@ namespace Android
         /// <summary>Creates the activity the intent names and runs OnCreate, OnStart, OnResume; the one below pauses.</summary>
         public static Activity StartActivity(Intent intent, Activity from = null)
         {
+            if (!IsUiThread) return Ui(() => StartActivity(intent, from));
             var below = Top;
             var a = Create(intent, null);
+            if (a.IsFinishing) return a;
             lock (Activities) Activities.Add(a);
             if (below != null && below.IsResumed) Pause(below);
             a.Start();
@@ -99,6 +101,7 @@ namespace Android
         /// <summary>The back key: closes the popup menu or dialog in front, else goes to the activity (the current tab's activity inside a tab host).</summary>
         public static void Back()
         {
+            if (!IsUiThread) { Ui(() => Back()); return; }
             var menu = PopupMenus.LastOrDefault();
             if (menu != null) { menu.Dismiss(); return; }
             var dialog = TopDialog;
@@ -111,6 +114,7 @@ namespace Android
         /// <summary>Answers the oldest permission prompt for all its permissions.</summary>
         public static void AnswerPermissions(bool grant)
         {
+            if (!IsUiThread) { Ui(() => AnswerPermissions(grant)); return; }
             PermissionRequest r;
             lock (PermissionRequests) { r = PermissionRequests.FirstOrDefault(); if (r == null) return; PermissionRequests.RemoveAt(0); }
             if (grant) lock (GrantedPermissions) foreach (var p in r.Permissions) GrantedPermissions.Add(p);
@@ -121,6 +125,7 @@ namespace Android
         /// <summary>A GPS (or network) fix: location listeners and the maps' location layer get it.</summary>
         public static void SetLocation(double latitude, double longitude, string provider = LocationManager.GpsProvider, float accuracy = 10)
         {
+            if (!IsUiThread) { Ui(() => SetLocation(latitude, longitude, provider, accuracy)); return; }
             var l = new Location(provider)
             {
                 Latitude = latitude, Longitude = longitude, Accuracy = accuracy,
@@ -137,9 +142,20 @@ namespace Android
         /// <summary>Sends a broadcast to the receivers registered for its action (e.g. Intent.ActionTimeTick).</summary>
         public static void Broadcast(Intent intent)
         {
+            if (!IsUiThread) { Ui(() => Broadcast(intent)); return; }
             List<(BroadcastReceiver Receiver, IntentFilter Filter, Context Context)> rs;
             lock (Receivers) rs = Receivers.Where(r => r.Filter.Action == intent.Action).ToList();
             foreach (var r in rs) r.Receiver.OnReceive(r.Context, intent);
+        }
+
+        /// <summary>A fresh device for the next launch: the app's activities are destroyed and what the screen, GPS, maps and permissions held is cleared.</summary>
+        public static void Reset()
+        {
+            if (!IsUiThread) { Ui(Reset); return; }
+            foreach (var a in Activities.ToList()) Finish(a);
+            Dialogs.Clear(); PopupMenus.Clear(); PermissionRequests.Clear(); GrantedPermissions.Clear(); Spoken.Clear(); OpenedUrls.Clear();
+            Maps.Clear(); Receivers.Clear(); Errors.Clear(); LocationManager.Listeners.Clear(); LocationManager.Last.Clear();
+            KeyboardShown = false; Killed = false; CurrentActivity = null; _spokenShown = _errorsShown = 0;
         }
 
         internal static void Kill()

@@ -82,15 +82,33 @@ namespace Android.Locations
         public string FeatureName { get; set; }
     }
 
-    /// <summary>Uses Device.Geocoder when the device has one; otherwise fails as a device without a geocoding backend does.</summary>
+    /// <summary>Uses Device.Geocoder when the device has one; otherwise the device's geocoding backend, Google's geocode service (reached over plain HTTP, through the proxy setting).</summary>
     public class Geocoder : Java.Lang.Object
     {
         public Geocoder(Context context) { }
-        public Task<IList<Address>> GetFromLocationAsync(double latitude, double longitude, int maxResults)
+        public async Task<IList<Address>> GetFromLocationAsync(double latitude, double longitude, int maxResults)
         {
             var g = Device.Geocoder;
-            if (g == null) return Task.FromException<IList<Address>>(new Java.IO.IOException("Service not Available"));
-            return Task.FromResult<IList<Address>>(g(latitude, longitude).Take(maxResults).ToList());
+            if (g != null) return g(latitude, longitude).Take(maxResults).ToList();
+            string json;
+            try
+            {
+                using var http = new System.Net.Http.HttpClient();
+                json = await http.GetStringAsync(FormattableString.Invariant($"http://maps.googleapis.com/maps/api/geocode/json?latlng={latitude},{longitude}"));
+            }
+            catch (Exception e) { throw new Java.IO.IOException("Service not Available: " + e.Message); }
+            using var doc = System.Text.Json.JsonDocument.Parse(json);
+            return doc.RootElement.GetProperty("results").EnumerateArray().Take(maxResults).Select(r =>
+            {
+                string Part(string type) => r.GetProperty("address_components").EnumerateArray()
+                    .Where(c => c.GetProperty("types").EnumerateArray().Any(t => t.GetString() == type)).Select(c => c.GetProperty("long_name").GetString()).FirstOrDefault();
+                var a = new Address { FeatureName = r.TryGetProperty("name", out var n) ? n.GetString() : null, SubLocality = Part("locality"),
+                    SubAdminArea = Part("administrative_area_level_1"), CountryName = Part("country"), PostalCode = Part("postal_code") };
+                var f = r.GetProperty("formatted_address").GetString();
+                var cut = a.SubLocality == null ? -1 : f.IndexOf(", " + a.SubLocality, StringComparison.Ordinal);
+                a.AddressLines.AddRange(cut > 0 ? new[] { f.Substring(0, cut), f.Substring(cut + 2) } : new[] { f });
+                return a;
+            }).ToList();
         }
     }
 }

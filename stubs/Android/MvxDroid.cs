@@ -81,6 +81,8 @@ namespace MvvmCross.Droid.Platform
 
         protected override IMvxViewPresenter CreateViewPresenter() => new MvxAndroidViewPresenter(AndroidViewAssemblies);
 
+        protected override MvvmCross.Platform.Core.IMvxMainThreadDispatcher CreateMainThreadDispatcher() => new Device.MainThreadDispatcher();
+
         protected override void LoadPlugins()
         {
             base.LoadPlugins();
@@ -110,22 +112,6 @@ namespace MvvmCross.Droid.Platform
         }
 
         static string TrimName(string n) => n.EndsWith("ValueConverter") ? n.Substring(0, n.Length - 14) : n.EndsWith("Converter") ? n.Substring(0, n.Length - 9) : n;
-    }
-}
-
-namespace Android
-{
-    public static partial class Device
-    {
-        /// <summary>Starts the app as Android does: the Setup (constructed with the application context) is initialized, then the app start shows its first view model's activity. Returns the top activity.</summary>
-        public static Activity Launch(Type setupType)
-        {
-            ResourceClass ??= setupType.Assembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-            var setup = (MvvmCross.Core.Platform.MvxSetup)Activator.CreateInstance(setupType, Application);
-            setup.Initialize();
-            Mvx.Resolve<IMvxAppStart>().Start();
-            return Top;
-        }
     }
 }
 
@@ -220,7 +206,7 @@ namespace MvvmCross.Droid.Views
         public override void SetContentView(int layoutResID) => SetContentView(BindingContext.BindingInflate(layoutResID, null));
     }
 
-    /// <summary>The launcher of an MvvmCross app: on create it runs the app's Setup (the MvxAndroidSetup of the activity's assembly), then the app start, and leaves the stack.</summary>
+    /// <summary>The launcher of an MvvmCross app: the app's Setup (the MvxAndroidSetup of the activity's assembly) initializes off the UI thread while the splash shows; then, on the UI thread, the app start opens the first view and the splash leaves the stack.</summary>
     public class MvxSplashScreenActivity : Activity
     {
         protected override void OnCreate(Bundle bundle)
@@ -228,9 +214,13 @@ namespace MvvmCross.Droid.Views
             base.OnCreate(bundle);
             var setupType = GetType().Assembly.GetTypes().First(t => typeof(MvvmCross.Droid.Platform.MvxAndroidSetup).IsAssignableFrom(t) && !t.IsAbstract);
             Device.ResourceClass ??= setupType.Assembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-            ((MvvmCross.Core.Platform.MvxSetup)Activator.CreateInstance(setupType, Device.Application)).Initialize();
-            Finish();
-            Mvx.Resolve<IMvxAppStart>().Start();
+            System.Threading.Tasks.Task.Run(() => ((MvvmCross.Core.Platform.MvxSetup)Activator.CreateInstance(setupType, Device.Application)).Initialize())
+                .ContinueWith(t => Device.Post(() =>
+                {
+                    if (t.IsFaulted) throw t.Exception.InnerException;
+                    Mvx.Resolve<IMvxAppStart>().Start();
+                    Finish();
+                }));
         }
     }
 

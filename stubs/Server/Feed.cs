@@ -52,7 +52,7 @@ namespace Renbevio.Stubs.Server
     public class FPlace { public int id; public string type, name, info; public double lat, lon; }
     public class FTicker { public int id, type; public string color, text; }
     public class FQuest { public int id, order; public string type, name, desc, icon; public List<FItem> items; }
-    public class FItem { public int id, max, parent; public bool mandatory; public string type, text; public List<string> options; }
+    public class FItem { public int id, max, parent = -1; public bool mandatory; public string type, text; public List<string> options; }
     public class FRoute
     {
         public int id, agency, fare, every;
