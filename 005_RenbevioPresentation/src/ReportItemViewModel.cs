@@ -60,7 +60,7 @@ namespace Renbevio.Presentation
                 {
                     // Multiple selection toggles only the tapped option. Every other type clears
                     // all options and then selects the tapped one, so exactly one stays selected.
-                    if (FType.Equals(User_Feedback_Item.Feedback_Type.multiple_selection))
+                    if (FType.Equals(User_Feedback_Item.Feedback_Type.multiple_selection) || FType.Equals(User_Feedback_Item.Feedback_Type.MULTISELECT_MULTIPLE))
                     {
                         item.IsSelected = !item.IsSelected;
                     }

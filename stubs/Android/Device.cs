@@ -93,6 +93,7 @@ namespace Android
             foreach (var t in a.Window.DecorView.Descendants().OfType<TabHost>())
                 foreach (var s in t.Tabs) if (s.Activity != null) { s.Activity.Stop(); s.Activity.Destroy(); }
             a.Destroy();
+            lock (Maps) foreach (var f in a.Window.DecorView.Descendants().OfType<FragmentView>()) if (f.Fragment is MapFragment mf) Maps.Remove(mf.Map);
             lock (Activities) Activities.Remove(a);
             var top = Top;
             if (wasTop && top != null) { top.Start(); Resume(top); }

@@ -144,10 +144,12 @@ namespace Android
                 .Select(e => (string)e.Attribute(a + "name")).FirstOrDefault();
         }
 
-        /// <summary>The AndroidManifest.xml beside the app's sources: looked for up from the app's and the program's folders.</summary>
+        /// <summary>The AndroidManifest.xml beside the app's sources: looked for up from the app's and the program's folders and this source's own (builds into any artifacts path).</summary>
+        static string SourceDir([System.Runtime.CompilerServices.CallerFilePath] string file = "") => Path.GetDirectoryName(file);
+
         static string FindManifest(Assembly app)
         {
-            foreach (var start in new[] { Path.GetDirectoryName(app.Location), AppContext.BaseDirectory })
+            foreach (var start in new[] { Path.GetDirectoryName(app.Location), AppContext.BaseDirectory, SourceDir() })
                 for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
                     foreach (var dir in new[] { d }.Concat(d.GetDirectories()))
                     {

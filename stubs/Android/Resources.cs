@@ -44,7 +44,7 @@ namespace Android
                         foreach (var e in XDocument.Load(file).Root.Elements())
                         {
                             var name = (string)e.Attribute("name");
-                            if (name != null) _values[(e.Name.LocalName == "item" ? (string)e.Attribute("type") : e.Name.LocalName) + "/" + name] = e.Value;
+                            if (name != null) _values[(e.Name.LocalName == "item" ? (string)e.Attribute("type") : e.Name.LocalName) + "/" + name] = Unquote(e.Value);
                         }
                 _loaded = true;
             }
@@ -107,6 +107,9 @@ namespace Android
             var f = nested?.GetFields().FirstOrDefault(x => string.Equals(x.Name, name.Replace("_", ""), StringComparison.OrdinalIgnoreCase));
             return f == null ? 0 : (int)f.GetValue(null);
         }
+
+        /// <summary>A value in double quotes keeps its spaces, without the quotes (as aapt compiles it).</summary>
+        static string Unquote(string v) => v.Length > 1 && v[0] == '"' && v[v.Length - 1] == '"' ? v.Substring(1, v.Length - 2) : v;
 
         internal static string Value(string type, string name)
         {

@@ -14,13 +14,13 @@ namespace Android
 {
     public static partial class Device
     {
-        public const string Commands = @"<id>: a view's id name, else its text or hint (""quoted"" when it has spaces)
+        public const string Commands = @"<id>: a view's id name (id@n: its n-th shown view), else its text or hint (""quoted"" when it has spaces)
 tap <id>              tap a view (the nearest clickable one up from it)
 row <listId> <index>  tap a list row (#k: the k-th list on screen)
 type <id> <text...>   focus an edit box and set its text
 focus <id>            focus a view
 menu <title|index>    pick a popup menu item
-dialog [text|id|ok]   tap a view of the top dialog by its text or id (ok: a picker's set button; none: tap outside)
+dialog [text|id|ok]   tap a view of the top dialog by its text or id (ok [yyyy-MM-dd|H:mm]: a picker's set button, after setting it; none: tap outside)
 back                  the back key
 tab <tag>             tap a tab
 gps <lat> <lon>       a location fix
@@ -28,6 +28,7 @@ camera <lat> <lon> [zoom]  move the map camera
 marker <title|index>  tap a map marker
 maptap <lat> <lon>    tap the map
 permission grant|deny answer the permission prompt
+network on|off        connect or cut the device's network
 wait <ms>             let the app work
 screen | help | quit";
 
@@ -50,6 +51,9 @@ screen | help | quit";
         public static View Find(string idName) => Ui(() =>
         {
             if (idName.StartsWith("#") && int.TryParse(idName.Substring(1), out var k)) return ShownLists()[k];
+            var at = idName.LastIndexOf('@');
+            if (at > 0 && int.TryParse(idName.Substring(at + 1), out var nth)) // "id@n": the n-th shown view of that id
+                return Top.Window.DecorView.Descendants().Where(v => IsShown(v) && string.Equals(IdName(v.Id), idName.Substring(0, at), StringComparison.OrdinalIgnoreCase)).ElementAt(nth);
             bool Is(string a) => string.Equals(a, idName, StringComparison.OrdinalIgnoreCase);
             var views = new[] { TopDialog?.Window.DecorView, Top?.Window.DecorView }.Where(r => r != null).SelectMany(r => r.Descendants()).ToList();
             var all = views.Where(v => Is(IdName(v.Id))).ToList();
@@ -135,6 +139,7 @@ screen | help | quit";
             if (v is CompoundButton cb) info.Add(cb.Checked ? "[x]" : "[ ]");
             if (v is ImageView iv && iv.Drawable != null) info.Add("img " + iv.Drawable);
             if (v is Webkit.WebView wv) info.Add("url " + wv.Url);
+            if (v.GetType().GetProperty("SlideOffset")?.GetValue(v) is float so) info.Add(Inv($"slide {so:0.##}")); // a sliding panel: 0 collapsed .. 1 expanded
             if (v is FragmentView fv) info.Add(fv.LayoutClass?.Split('.').Last() ?? fv.Fragment.GetType().Name);
             if (v.HasClickHandler && !(v is TextView tv && tv.Text.Length == 0 && id == null)) info.Add("*");
             if (!v.Enabled) info.Add("(disabled)");
@@ -188,8 +193,8 @@ screen | help | quit";
                         var d = TopDialog ?? throw new InvalidOperationException("No dialog open");
                         var arg = Rest(1);
                         if (arg == "") { d.Cancel(); return; }
-                        if (arg == "ok" && d is DatePickerDialog dp) { dp.PerformSet(); return; }
-                        if (arg == "ok" && d is TimePickerDialog tp) { tp.PerformSet(); return; }
+                        if (a[1] == "ok" && d is DatePickerDialog dp) { if (a.Length > 2) dp.Date = DateTime.ParseExact(a[2], "yyyy-MM-dd", CultureInfo.InvariantCulture); dp.PerformSet(); return; }
+                        if (a[1] == "ok" && d is TimePickerDialog tp) { if (a.Length > 2) { var t = TimeSpan.ParseExact(a[2], "h\\:mm", CultureInfo.InvariantCulture); tp.HourOfDay = t.Hours; tp.Minute = t.Minutes; } tp.PerformSet(); return; }
                         var views = d.Window.DecorView.Descendants().Where(IsShown).ToList();
                         Tap(views.FirstOrDefault(x => string.Equals(IdName(x.Id), arg, StringComparison.OrdinalIgnoreCase))
                             ?? views.OfType<TextView>().FirstOrDefault(x => string.Equals(x.Text, arg, StringComparison.OrdinalIgnoreCase))
@@ -212,6 +217,7 @@ screen | help | quit";
                     break;
                 case "maptap": Ui(() => Map.TapMap(new LatLng(D(1), D(2)))); break;
                 case "permission": Ui(() => AnswerPermissions(a[1] == "grant")); break;
+                case "network": NetworkConnected = a[1] == "on"; break;
                 case "wait": Settle(TimeSpan.FromMilliseconds(D(1))); break;
                 case "screen": case "help": break;
                 case "quit": case "exit": return false;

@@ -49,7 +49,7 @@ namespace Renbevio.Stubs.Server
     public class FAgency { public int id; public string name, phone, url; }
     public class FStreet { public string name; public double[][] pts; }
     public class FStop { public int id; public string name; public double lat, lon; }
-    public class FPlace { public int id; public string type, name, info; public double lat, lon; }
+    public class FPlace { public int id, agency; public string type, name, info; public double lat, lon; }
     public class FTicker { public int id, type; public string color, text; }
     public class FQuest { public int id, order; public string type, name, desc, icon; public List<FItem> items; }
     public class FItem { public int id, max, parent = -1; public bool mandatory; public string type, text; public List<string> options; }
@@ -57,6 +57,8 @@ namespace Renbevio.Stubs.Server
     {
         public int id, agency, fare, every;
         public string line, name, color, text, first, last;
+        /// <summary>Days without service, as MM-dd.</summary>
+        public string[] off;
         public double[][] shape;
         public int[] stops, mins;
         public int FirstMin => Min(first);
@@ -95,15 +97,16 @@ namespace Renbevio.Stubs.Server
         public int IndexOf(int stopId) => Array.FindIndex(Stops, s => s.id == stopId);
         public string TripId(DateTime start) => $"{Route.id}_{Dir}_{start:yyyyMMddHHmm}";
 
-        /// <summary>Starts of the trips (all days, every day) whose start lies in [from, to].</summary>
+        /// <summary>Starts of the trips (every day but the route's days off) whose start lies in [from, to].</summary>
         public IEnumerable<DateTime> Starts(DateTime from, DateTime to)
         {
             for (var day = from.Date.AddDays(-1); day <= to.Date; day = day.AddDays(1))
-                for (int m = Route.FirstMin; m <= Route.LastMin; m += Route.every)
-                {
-                    var t = day.AddMinutes(m);
-                    if (t >= from && t <= to) yield return t;
-                }
+                if (Route.off == null || !Route.off.Contains(day.ToString("MM-dd")))
+                    for (int m = Route.FirstMin; m <= Route.LastMin; m += Route.every)
+                    {
+                        var t = day.AddMinutes(m);
+                        if (t >= from && t <= to) yield return t;
+                    }
         }
 
         /// <summary>Trips starting on the given date.</summary>

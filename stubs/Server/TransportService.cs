@@ -69,7 +69,7 @@ namespace Renbevio.Stubs.Server
         public byte[] M_Get_Public_Transport_Route_Schedule_Compressed(byte[] SecurityID, Public_Transport_Route Route, DateTime After_Date)
         {
             var dev = S.Device(SecurityID);
-            return RenbevioSerializer.Serialize(PatternsOf(Route).Select(p =>
+            return RenbevioSerializer.Serialize(PatternsOf(Route).Where(p => p.StartsOn(After_Date).Any()).Select(p =>
             {
                 var starts = p.StartsOn(After_Date).ToList();
                 return new Route_Pattern_Details

@@ -86,6 +86,7 @@ namespace Renbevio.Stubs.Server
                 .Select(x => Build.Set(new U.General_Arround_Object(), new
                 {
                     Item_ID = x.p.id,
+                    Internal_Agency_ID = x.p.agency,
                     Item_Type = x.p.type,
                     Name = x.p.name,
                     Description = S.Feed.NearestStreet(x.p.lat, x.p.lon).street.name,

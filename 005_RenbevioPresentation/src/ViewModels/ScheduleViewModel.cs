@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Input;
 using Renbevio.Business.Services;
 using Renbevio.Presentation.Framework;
 
@@ -25,6 +26,11 @@ namespace Renbevio.Presentation.ViewModels
 			get { return GetValue(false); }
 			set { SetValue(value); }
 		}
+
+		/// <summary>
+		/// A tapped row opens its schedule at its current stop.
+		/// </summary>
+		public ICommand OpenDetails => this.GetCommand<ScheduleItemViewModel>(async item => await item.OpenDetails());
 
 		public async Task LoadFirstData()
 		{

@@ -52,8 +52,13 @@ namespace Renbevio.Common.Extensions
         /// </summary>
         private static T CopyTo<T>(object source) where T : new()
         {
-            var target = new T();
-            foreach (var to in typeof(T).GetProperties().Where(p => p.CanWrite))
+            return (T)CopyTo(source, typeof(T));
+        }
+
+        private static object CopyTo(object source, Type type)
+        {
+            var target = Activator.CreateInstance(type);
+            foreach (var to in type.GetProperties().Where(p => p.CanWrite))
             {
                 var from = source.GetType().GetProperty(to.Name);
                 if (from == null)
@@ -61,6 +66,8 @@ namespace Renbevio.Common.Extensions
                 var value = from.GetValue(source);
                 if (value != null && to.PropertyType.IsEnum)
                     value = Enum.ToObject(to.PropertyType, Convert.ToInt32(value));
+                else if (value != null && !to.PropertyType.IsInstanceOfType(value) && value.GetType().Name == to.PropertyType.Name)
+                    value = CopyTo(value, to.PropertyType); // the other copy of a nested contract, e.g. a stop's positions
                 if (value == null || to.PropertyType.IsInstanceOfType(value))
                     to.SetValue(target, value);
             }
