@@ -102,20 +102,27 @@ namespace Renbevio.Stubs.Server
             if (Position == null) return res;
             var dev = S.Device(SecurityID);
             var now = DateTime.Now;
-            foreach (var p in S.Feed.Patterns)
+            // One entry per route: a stop served in both directions carries the times of each.
+            foreach (var route in S.Feed.Patterns.GroupBy(p => p.Route.id))
             {
-                var stops = new List<U.Near_By_Route_Stop>();
-                for (int k = 0; k < p.Stops.Length - 1; k++) // no boarding at the last stop
-                {
-                    double d = Geo.Dist(Position.Lat, Position.Lon, p.Stops[k].lat, p.Stops[k].lon);
-                    if (d > StubState.Radius) continue;
-                    var st = Build.Stop<U.Near_By_Route_Stop>(S, p, k, S.IsFavorite(dev, p.Route.id, p.Stops[k].id));
-                    st.Distance_From_Me = Math.Round(d, 1);
-                    st.Shape_ID = p.ShapeId;
-                    st.Annoucments = new List<string>();
-                    st.Stop_Timig = new List<U.Stop_Timing_Data>
+                var stops = new Dictionary<int, U.Near_By_Route_Stop>();
+                Pattern first = null;
+                foreach (var p in route)
+                    for (int k = 0; k < p.Stops.Length - 1; k++) // no boarding at the last stop
                     {
-                        new U.Stop_Timing_Data
+                        double d = Geo.Dist(Position.Lat, Position.Lon, p.Stops[k].lat, p.Stops[k].lon);
+                        if (d > StubState.Radius) continue;
+                        first ??= p;
+                        if (!stops.TryGetValue(p.Stops[k].id, out var st))
+                        {
+                            st = Build.Stop<U.Near_By_Route_Stop>(S, p, k, S.IsFavorite(dev, p.Route.id, p.Stops[k].id));
+                            st.Distance_From_Me = Math.Round(d, 1);
+                            st.Shape_ID = p.ShapeId;
+                            st.Annoucments = new List<string>();
+                            st.Stop_Timig = new List<U.Stop_Timing_Data>();
+                            stops[p.Stops[k].id] = st;
+                        }
+                        st.Stop_Timig.Add(new U.Stop_Timing_Data
                         {
                             Headsign = p.Sign,
                             Timing = p.Next(k, now).Take(3).Select(n => new U.Stop_Timing_Data.Route_Stop_Arrival_Item
@@ -126,13 +133,11 @@ namespace Renbevio.Stubs.Server
                                 Real_Time_Next_Arrival_Countdown = (int)Math.Ceiling((n.at - now).TotalMinutes) + " min",
                                 Trip_ID = p.TripId(n.start)
                             }).ToList()
-                        }
-                    };
-                    stops.Add(st);
-                }
-                if (stops.Count == 0) continue;
-                var r = Build.Route<U.Public_Transport_Near_By_Route>(S, p, now);
-                r.Stops_Arround = stops.OrderBy(x => x.Distance_From_Me).ToList();
+                        });
+                    }
+                if (first == null) continue;
+                var r = Build.Route<U.Public_Transport_Near_By_Route>(S, first, now);
+                r.Stops_Arround = stops.Values.OrderBy(x => x.Distance_From_Me).ToList();
                 res.Add(r);
             }
             return res.OrderBy(r => r.Stops_Arround[0].Distance_From_Me).ToList();
