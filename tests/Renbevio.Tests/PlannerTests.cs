@@ -33,6 +33,7 @@ namespace Renbevio.Tests
             Device.Command("type To Train");
             Assert.True(Device.WaitFor(() => Device.Texts(Device.Find("#1")).SequenceEqual(new[] { "Train Station, Lake Road, Lakeside, Lake County 10001, USA" }), AppDevice.Timeout));
             Device.Command("row #1 0");
+            Assert.True(Device.WaitFor(() => ((TextView)Device.Find("To")).Text.StartsWith("Train Station"), AppDevice.Timeout));
             Device.Command("tap Time");
             Device.Command("dialog ok 8:05");
             Device.Command("tap \"Find trips\"");
