@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
@@ -32,14 +33,19 @@ namespace Renbevio.Droid.Controls.ViewPager
             get { return _itemsSource; }
             set
             {
+                if (_itemsSource is INotifyCollectionChanged old)
+                    old.CollectionChanged -= OnCollectionChanged;
                 _itemsSource = value;
-                if (value is System.Collections.Specialized.INotifyCollectionChanged observable)
-                    observable.CollectionChanged += (s, e) => ShowItem(_currentItem);
+                if (value is INotifyCollectionChanged observable)
+                    observable.CollectionChanged += OnCollectionChanged;
                 ShowItem(0);
             }
         }
 
-        public int CurrentItem => _currentItem;
+        private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            ShowItem(_currentItem);
+        }
 
         /// <summary>
         /// Called on the UI thread, so each step resumes there.
