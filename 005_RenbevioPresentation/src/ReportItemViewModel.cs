@@ -100,16 +100,19 @@ namespace Renbevio.Presentation
                     switch (FType)
                     { 
                         case User_Feedback_Item.Feedback_Type.multiple_selection:
+                        case User_Feedback_Item.Feedback_Type.MULTISELECT_MULTIPLE:
                             if (IsSelected)
                                 return "checkbox_checked";
                             else
                                 return "checkbox_unchecked";
                         case User_Feedback_Item.Feedback_Type.yesno:
+                        case User_Feedback_Item.Feedback_Type.YESNO:
                             if (IsSelected)
                                 return "btn_radio_on";
                             else
                                 return "btn_radio_off";
                         case User_Feedback_Item.Feedback_Type.single_selection:
+                        case User_Feedback_Item.Feedback_Type.MULTISELECT_SINGLE:
                             if (IsSelected)
                                 return "btn_radio_on";
                             else

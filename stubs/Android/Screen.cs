@@ -73,6 +73,9 @@ screen | help | quit";
         /// <summary>The shown texts under a view, in order.</summary>
         public static IList<string> Texts(View v) => v.Descendants().OfType<TextView>().Where(t => IsShown(t) && t.Text.Length > 0).Select(t => t.Text.Replace("\n", " / ")).ToList();
 
+        /// <summary>A row's view as text: its text, or its image.</summary>
+        static string Shown(View v) => v is TextView t ? (t.Text.Length > 0 ? t.Text.Replace("\n", " / ") : null) : v is ImageView iv && iv.Drawable != null ? "img " + iv.Drawable : null;
+
         /// <summary>The top screen as text.</summary>
         public static string Screen() => Ui(() =>
         {
@@ -126,7 +129,7 @@ screen | help | quit";
             {
                 var rows = Rows(v);
                 sb.AppendLine($"{pad}{id ?? "#" + ShownLists().IndexOf(v)} {type} ({rows.Count} rows)");
-                foreach (var (r, i) in rows.Select((r, i) => (r, i))) sb.AppendLine($"{pad}  {i}: {string.Join(" | ", Texts(r))}");
+                foreach (var (r, i) in rows.Select((r, i) => (r, i))) sb.AppendLine($"{pad}  {i}: {string.Join(" | ", r.Descendants().Where(IsShown).Select(Shown).Where(s => s != null))}");
                 return;
             }
             var info = new List<string>();

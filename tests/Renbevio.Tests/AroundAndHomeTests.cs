@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android;
+using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.Platform;
 using Renbevio.Business.Services;
+using Renbevio.Presentation.ViewModels;
 using Xunit;
 
 namespace Renbevio.Tests
@@ -13,7 +15,8 @@ namespace Renbevio.Tests
         static List<string> Rows() => Device.Ui(() => Device.Rows(Device.Find("listView")).Select(r => string.Join(" | ", Device.Texts(r))).ToList());
         static List<string> Markers() => Device.Ui(() => Device.Map.Markers.Select(m => m.Title).ToList());
         static bool Shows(params string[] starts) => Rows().Count == starts.Length && starts.All(s => Rows().Any(r => r.StartsWith(s)));
-        static void Wait(Func<bool> c) => Assert.True(Device.WaitFor(c, AppDevice.Timeout), string.Join("\n", Rows()));
+        static void Wait(Func<bool> c) => Assert.True(Device.WaitFor(c, AppDevice.Timeout), Device.Screen());
+        static List<ScheduleItemViewModel> Schedules() => Device.Ui(() => ((MvxRecyclerView)Device.Find("schedules")).ItemsSource.Cast<ScheduleItemViewModel>().ToList());
 
         [Fact]
         public void ListsAndMapsWhatIsAroundFiltersItAndActsOnRows()
@@ -67,6 +70,9 @@ namespace Renbevio.Tests
             Device.Command("gps 45.5080 -73.5650");
             Wait(() => Rows().Any(r => r.StartsWith("3 | ")) && Markers().Any(m => m.StartsWith("1 | ")));
             Assert.DoesNotContain(Rows(), r => r.StartsWith("X4"));
+            Device.Command("tab schedule");
+            Wait(() => Schedules().Count == 6);
+            Device.Command("tab around");
 
             Device.Command("tap imgMenu");
             Device.Command("menu Agencies");
@@ -77,6 +83,32 @@ namespace Renbevio.Tests
             Wait(() => Rows().Any(r => r.StartsWith("X4 | ")) && !Markers().Any(m => m.Contains(" | ")));
             Assert.Contains("1013", Markers());
             Assert.Equal(new[] { 4, 1000002, 2000000 }, Mvx.Resolve<IRoutesService>().GetSelectedAgencies().Select(a => a.ID).OrderBy(i => i));
+            Device.Command("tab schedule");
+            Wait(() => Schedules().Select(i => i.Num).SequenceEqual(new[] { "1", "1", "3", "3", "X4", "X4" }));
+        }
+
+        [Fact]
+        public void ARouteAroundOpensItsScheduleAtItsNearestStopWhetherTheTabWasOpenedOrNot()
+        {
+            AppDevice.Launch();
+            Device.Command("permission grant");
+            Device.Command("gps 45.5000 -73.5720");
+            Wait(() => Rows().Any(r => r.StartsWith("1 | ")));
+            Device.Command("row listView " + Rows().FindIndex(r => r.StartsWith("1 | ")));
+            for (var opened = 0; opened < 2; opened++)
+            {
+                var headsign = Rows().First(r => r.StartsWith("1 | ")).Split(" | ")[1];
+                Device.Command("tap Schedule");
+                Wait(() => Schedules().Any(i => i.ShowDetails && i.ScheduleLoaded));
+                var item = Schedules().Single(i => i.ShowDetails);
+                Assert.Equal(new[] { "1", headsign }, new[] { item.Num, item.Sign });
+                Assert.EndsWith("| 1003 - City Hall", item.StopName);
+                Assert.NotEmpty(item.LstStopHours);
+                Wait(() => Device.Map.Polylines.Count == 1 && Device.Map.Markers.Any(m => m.Title == "City Hall" && m.IsInfoWindowShown));
+                Device.Command("back");
+                Device.Command("tab around");
+            }
+            Assert.Empty(Device.Errors);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Android;
+using Android.Widget;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using Renbevio.Presentation.ViewModels;
 using Xunit;
@@ -65,8 +66,11 @@ namespace Renbevio.Tests
             var state = TestServer.Start().State;
             Device.Command("tab feedback");
             Assert.True(Device.WaitFor(() => Device.Texts(Device.Find("question_list")).Contains("Service survey"), AppDevice.Timeout));
-            foreach (var c in new[] { "row question_list 0", "tap \"About your ride\"", "type txtRating@1 4", "tap chkYesNo@2", "tap Standing", "tap Send", "dialog txtCancel" })
+            foreach (var c in new[] { "row question_list 0", "tap \"About your ride\"", "type txtRating@1 4", "tap chkYesNo@2", "tap Standing" })
                 Device.Command(c);
+            Assert.Equal("btn_radio_on", Device.Ui(() => ((ImageView)Device.Find("Standing").Parent.GetChildAt(0)).Drawable.ToString()));
+            Device.Command("tap Send");
+            Device.Command("dialog txtCancel");
             var before = state.Answers.Count;
             Device.Command("tap Send");
             Device.Command("type txtRoute 1");

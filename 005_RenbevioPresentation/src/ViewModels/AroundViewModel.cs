@@ -1,3 +1,4 @@
+using MvvmCross.Core.ViewModels;
 using Renbevio.Business.Analytics;
 using Renbevio.Business.Services;
 using Renbevio.Client.User;
@@ -288,7 +289,7 @@ namespace Renbevio.Presentation.ViewModels
                             // survives.
                             if (!this.Items.Where(item => item.ItemType == ItemType.Route).Any(rou => rou.Id == r.Internal_Route_ID && rou.AgencyId == r.Agency_ID))
                             {
-                                this.Items.Add(new RouteItemViewModel(r));
+                                this.Items.Add(NewRouteItem(r));
                             }
                             else
                             {
@@ -385,6 +386,22 @@ namespace Renbevio.Presentation.ViewModels
 
                 _isProcessing = false;
             });
+        }
+
+        /// <summary>
+        /// The row's Schedule button keeps its nearest stop, route and headsign, and opens them on
+        /// the schedule tab.
+        /// </summary>
+        private RouteItemViewModel NewRouteItem(Public_Transport_Near_By_Route r)
+        {
+            var route = new RouteItemViewModel(r);
+            route.ToDetails = new MvxCommand(async () =>
+            {
+                var stopId = route.LstStops.First().Id;
+                _routesService.SetStopAndSign(stopId, route.Id, route.Headsign);
+                await _routesService.RequestSchedule(stopId, route.Headsign, route.Id, true);
+            });
+            return route;
         }
 
         public ICommand ToggleDetails

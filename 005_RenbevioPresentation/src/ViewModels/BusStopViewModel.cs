@@ -26,6 +26,7 @@ namespace Renbevio.Presentation.ViewModels
 	{
 		public BusStopViewModel(Near_By_Route_Stop stop, Public_Transport_Near_By_Route route)
 		{
+			Id = stop.Internal_Stop_ID;
 			Num = stop.Stop_Code ?? string.Empty;
 			Name = stop.Name;
 			NumDistance = stop.Distance_From_Me;
@@ -46,6 +47,8 @@ namespace Renbevio.Presentation.ViewModels
 				Hour1HeadSign = next.Headsign ?? Hour1HeadSign;
 			}
 		}
+
+		public int Id { get; private set; }
 
 		public string Num { get; private set; }
 
