@@ -199,7 +199,7 @@ namespace MvvmCross.Binding.Droid.BindingContext
                 case "BackgroundColor": _view.SetBackgroundColor(ToColor(value)); return;
                 case "TextColor": (_view as TextView)?.SetTextColor(ToColor(value)); return;
                 case "DrawableId": if (value is int id) (_view as ImageView)?.SetImageResource(id); return;
-                case "DrawableName": if (value is string name && ResourceTable.Id("drawable", name) != 0) (_view as ImageView)?.SetImageResource(ResourceTable.Id("drawable", name)); return;
+                case "DrawableName": if (value is string name && ResourceTable.Id("drawable", name) is int drawable && drawable != 0) (_view as ImageView)?.SetImageResource(drawable); return;
                 case "Bitmap": (_view as ImageView)?.SetImageDrawable(value is Bitmap b ? new BitmapDrawable(b) : null); return;
             }
             if (_view.GetType().GetEvent(_target) != null) return;

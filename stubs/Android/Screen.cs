@@ -71,7 +71,7 @@ screen | help | quit";
         public static IList<View> Rows(View list) => ((ViewGroup)list).Children.Where(v => v.Visibility == ViewStates.Visible).ToList();
 
         /// <summary>The shown texts under a view, in order.</summary>
-        public static IList<string> Texts(View v) => v.Descendants().OfType<TextView>().Where(t => IsShown(t) && t.Text.Length > 0).Select(t => t.Text.Replace("\n", " / ")).ToList();
+        public static IList<string> Texts(View v) => v.Descendants().OfType<TextView>().Where(IsShown).Select(Shown).Where(s => s != null).ToList();
 
         /// <summary>A row's view as text: its text, or its image.</summary>
         static string Shown(View v) => v is TextView t ? (t.Text.Length > 0 ? t.Text.Replace("\n", " / ") : null) : v is ImageView iv && iv.Drawable != null ? "img " + iv.Drawable : null;
