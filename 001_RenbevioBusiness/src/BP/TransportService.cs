@@ -51,7 +51,7 @@ namespace Renbevio.Business.BP
         public async Task<List<User_Feedback_Item>> GetQuestionnaireItems(int id)
         {
             var surv = await GetAllQuestionnaires();
-            var s = surv.FirstOrDefault(q => q.Questionnaire_ID == id);
+            var s = surv?.FirstOrDefault(q => q.Questionnaire_ID == id);
             return s?.Questionnaire_Items.ToList();
         }
 

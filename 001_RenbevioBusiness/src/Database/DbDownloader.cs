@@ -49,6 +49,7 @@ namespace Renbevio.Business.Database
             string dbPath = _fileManager.PersonalFolder;
 
             string fullPath = Path.Combine(dbPath, dbName);
+            _downloadFinished = false;
             _fileDownloader.RequestDownload(DB_URL, fullPath, success, fail);
 
             while (!_downloadFinished)

@@ -61,19 +61,18 @@ namespace Renbevio.Business.Services
         }
 
         /// <summary>
-        /// A null filter keeps the previous value and re-raises it. FilterChanged needs a
-        /// subscriber.
+        /// A null filter keeps the previous value and re-raises it.
         /// </summary>
         public void SetFilter(string filter, FilterOrigin origin = FilterOrigin.General)
         {
             if (filter != null)
                 _filter = filter;
-            FilterChanged(this, new FilterEventArgs(_filter, origin));
+            FilterChanged?.Invoke(this, new FilterEventArgs(_filter, origin));
         }
 
         public void ToggleFavorite()
         {
-            FavoriteToggled(this, new EventArgs());
+            FavoriteToggled?.Invoke(this, new EventArgs());
         }
     }
 }

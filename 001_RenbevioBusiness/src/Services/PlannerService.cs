@@ -49,9 +49,9 @@ namespace Renbevio.Business.Services
             builder.SetArriveBy(false);
 			string url = TripPlannerRequestBuilder.API_URL_PROD;
             var requestContent = new StringContent(builder.GetJsonRequest(), System.Text.Encoding.UTF8, "application/json");
-            HttpClient client = new System.Net.Http.HttpClient() { MaxResponseContentBufferSize = 256000 };
+            using HttpClient client = new System.Net.Http.HttpClient() { MaxResponseContentBufferSize = 256000 };
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
-            HttpResponseMessage response = await client.PostAsync(url,requestContent);
+            using HttpResponseMessage response = await client.PostAsync(url,requestContent);
             if (!response.IsSuccessStatusCode)
             {
                 return null;

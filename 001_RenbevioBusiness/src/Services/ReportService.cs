@@ -29,9 +29,9 @@ namespace Renbevio.Business.Services
 
         public async Task<bool> SendReport(Questionnaire_Response qr)
         {
-            // Every pending survey shares this one list, so all carry the current items, and
-            // clearing it later empties their Items too.
-            qr.Items = _items;
+            // Each survey keeps its own copy of the items collected for it.
+            qr.Items = new List<User_Feedback_Item>(_items);
+            _items.Clear();
             _questionnaires.Add(qr);
             // Failed surveys stay queued and are resent with the next report.
             bool f = await _transportService.SendSurveys(_questionnaires.ToArray());

@@ -87,7 +87,7 @@ namespace Renbevio.Business.Services
         {
             if (RoutesAround == null)
                 return null;
-            return RoutesAround.Where(r => SelectedAgencies.Any(sa => sa.ID == r.Agency_ID)).ToList();
+            return RoutesAround.Where(r => SelectedAgencies?.Any(sa => sa.ID == r.Agency_ID) == true).ToList();
         }
         #endregion
 
@@ -97,7 +97,7 @@ namespace Renbevio.Business.Services
         {
             if (GeneralItems == null)
                 return null;
-            return GeneralItems.Where(g => SelectedAgencies.Any(sa => sa.ID == g.Internal_Agency_ID)).ToList();
+            return GeneralItems.Where(g => SelectedAgencies?.Any(sa => sa.ID == g.Internal_Agency_ID) == true).ToList();
         }
 
         #endregion
@@ -108,7 +108,7 @@ namespace Renbevio.Business.Services
         {
             if (MovingBuses == null)
                 return null;
-            return MovingBuses.Where(g => SelectedAgencies.Any(sa => sa.ID == g.Internal_Agency_ID)).ToList();
+            return MovingBuses.Where(g => SelectedAgencies?.Any(sa => sa.ID == g.Internal_Agency_ID) == true).ToList();
         }
 
         #endregion
@@ -126,29 +126,25 @@ namespace Renbevio.Business.Services
                 FlattenRoutes = (await _transportService.GetFlattenRoutes(false))?.ToList();
             if (SelectedAgencies == null)
                 return FlattenRoutes;
-            return FlattenRoutes.Where(fl => SelectedAgencies.Any(sa => sa.ID == fl.Route_Info.Agency_ID)).ToList();
+            return FlattenRoutes?.Where(fl => SelectedAgencies.Any(sa => sa.ID == fl.Route_Info.Agency_ID)).ToList();
         }
         #endregion
 
 
         /// <summary>
-        /// ScheduleRequested is raised without a null check, so a subscriber must exist before this
-        /// is called. Clearing the selected route afterwards makes the next bus update cover all
-        /// routes near the map centre.
+        /// Clearing the selected route afterwards makes the next bus update cover all routes near
+        /// the map centre.
         /// </summary>
         public async Task RequestSchedule(int stopId = 0, string headsign = "", int routeId = 0, bool gotoSchedule = false)
         {
-            ScheduleRequested(this, new ScheduleEventArgs(stopId, headsign, routeId, gotoSchedule));
+            ScheduleRequested?.Invoke(this, new ScheduleEventArgs(stopId, headsign, routeId, gotoSchedule));
             _mapService.ClearRoute();
             await SelectRoute(null);
         }
 
-        /// <summary>
-        /// AroundRequested is raised without a null check, so it needs a subscriber.
-        /// </summary>
         public async Task RequestAround()
         {
-            AroundRequested(this, new EventArgs());
+            AroundRequested?.Invoke(this, new EventArgs());
             await UpdateMapForAround();
         }
 
@@ -215,8 +211,7 @@ namespace Renbevio.Business.Services
         {
             if (!e.IsSuccess)
                 return;
-            // Raised without a null check, so it needs a subscriber.
-            ItemsAroundCollectionChanged(sender, e);
+            ItemsAroundCollectionChanged?.Invoke(sender, e);
         }
 
         /// <summary>
@@ -233,7 +228,7 @@ namespace Renbevio.Business.Services
                 RoutesAround = new ObservableCollection<Public_Transport_Near_By_Route>(routes);
 
                 var stops = new List<Near_By_Route_Stop>();
-                foreach (var r in RoutesAround.Where(r2 => SelectedAgencies.Any(sa => sa.ID == r2.Agency_ID)))
+                foreach (var r in RoutesAround.Where(r2 => SelectedAgencies?.Any(sa => sa.ID == r2.Agency_ID) == true))
                     stops.AddRange(r.Stops_Arround);
 
                 _mapService.SetBusValues(stops);
@@ -248,24 +243,26 @@ namespace Renbevio.Business.Services
                 return;
             var items = _userService.GetGeneralObjects();
             GeneralItems = new ObservableCollection<Renbevio.Client.User.General_Arround_Object>(items);
-            _mapService.SetGeneralValues(GeneralItems.Where(g => SelectedAgencies.Any(sa => sa.ID == g.Internal_Agency_ID)).ToList());
+            _mapService.SetGeneralValues(GeneralItems.Where(g => SelectedAgencies?.Any(sa => sa.ID == g.Internal_Agency_ID) == true).ToList());
             InvokeOnMainThread(() => _mapService.RefreshGeneralIcons());
         }
 
         /// <summary>
         /// The flag keeps a second loop from starting. The loop runs until no selected agency shows
-        /// moving buses or the flag is cleared, and waits the client timing between refreshes.
+        /// moving buses or the flag is cleared, and waits the client timing between refreshes; the
+        /// flag is cleared when it ends, so a later selection starts it again.
         /// </summary>
         public async Task StartMovingBuses()
         {
             if (_busMoving)
                 return;
             _busMoving = true;
-            while (SelectedAgencies.Any(a => a.Display_Target.Equals(Agency.Display_Target_Type.Moving_Buses)) && _busMoving)
+            while (SelectedAgencies?.Any(a => a.Display_Target.Equals(Agency.Display_Target_Type.Moving_Buses)) == true && _busMoving)
             {
                 await UpdateMovingBuses();
                 await Task.Delay(_userService.GetClientTimings());
             }
+            _busMoving = false;
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace Renbevio.Business.Services
             _userService.TickersUpdated += (sender, e) =>
             {
                 Tickers = _userService.GetTickers();
-                // Raised without a null check, so it needs a subscriber.
-                TickersCollectionChanged(sender, e);
+                TickersCollectionChanged?.Invoke(sender, e);
             };
         }
 

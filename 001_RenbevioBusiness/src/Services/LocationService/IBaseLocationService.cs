@@ -67,7 +67,7 @@ namespace Renbevio.Business.Services.LocationService
 
         public IObservable<Position> GetNextBest(TimeSpan timeout)
         {
-            return Positions.TakeLast(timeout).Select(_ => BestPosition);
+            return Positions.Take(timeout).Select(_ => BestPosition);
         }
 
         public abstract bool IsStarted { get; }
