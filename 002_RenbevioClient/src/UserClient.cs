@@ -70,7 +70,7 @@ namespace Renbevio.Client
             if (!await CheckSecurityId(securityId) ||
                 !await CheckServerOK()) return;
 
-            await _proxy.Set_User_Positions_ToAsync(securityId, lastPosition, positions, 500);
+            await _proxy.Set_User_Positions_ToAsync(securityId, lastPosition, positions, distance);
         }
         #endregion
         #region  tickers
@@ -107,9 +107,9 @@ namespace Renbevio.Client
             var t = _proxy.Get_General_Arround_Items_ByTypeAsync(securityId, (byte)enum_GAO_TYPE.Bus_Stop, position, 500, false);
             var tt = t.ContinueWith(x =>
             {
-                if (x.IsFaulted) //empty list on failure
+                if (x.IsFaulted) //no items on failure
                 {
-                    return new List<General_Arround_Object>();
+                    return null;
                 }
 
                 return x.Result;
