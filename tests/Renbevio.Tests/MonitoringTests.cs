@@ -58,6 +58,15 @@ namespace Renbevio.Tests
                 Assert.Contains(mails, m => m.Contains("Subject: ALERT : Renbevio server error [M_User_Login]"));
                 Assert.Equal("M_User_Login Result : Fail", monitoring.Login);
                 Assert.Equal("Server_OK Result : Fail", monitoring.ServerOK);
+
+                // Off and on again while the loop waits for its next round: no second loop starts.
+                for (int i = 0; i < 100 && monitoring.Reports == null; i++)
+                    await Task.Delay(100);
+                var sent = server.State.Mails.Count;
+                monitoring.ToggleTesting.Execute(null);
+                monitoring.ToggleTesting.Execute(null);
+                await Task.Delay(2000);
+                Assert.Equal(sent, server.State.Mails.Count);
             }
             finally
             {

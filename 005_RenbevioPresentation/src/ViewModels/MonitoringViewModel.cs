@@ -27,6 +27,7 @@ namespace Renbevio.Presentation.ViewModels
 
 		private const int TEST_FREQUENCY = 30000;
 		private const int TEST_DELAY = 1000;
+		private bool _looping;
 
 		#endregion
 
@@ -54,10 +55,13 @@ namespace Renbevio.Presentation.ViewModels
 
 		/// <summary>
 		/// Runs the four tests in turn, 1 s apart, then waits 30 s before the next round; the loop
-		/// stops after a round in which TestingStarted was turned off.
+		/// stops after a round in which TestingStarted was turned off. While a loop runs, a call
+		/// starts no second one.
 		/// </summary>
 		public async void TestServer()
 		{
+			if (_looping) return;
+			_looping = true;
 			while (_gateway.TestingStarted)
 			{
 				var resOK = await _gateway.TestServerOK();
@@ -88,6 +92,7 @@ namespace Renbevio.Presentation.ViewModels
 
 				await Task.Delay(TEST_FREQUENCY);
 			}
+			_looping = false;
 		}
 
 		/// <summary>
@@ -133,8 +138,8 @@ namespace Renbevio.Presentation.ViewModels
 		#region Commands
 
 		/// <summary>
-		/// Turning testing back on starts a new loop; a loop still waiting in a delay goes on as
-		/// well, so two loops can run together.
+		/// Turning testing back on starts a new loop; a loop still waiting in a delay goes on
+		/// instead, so only one loop runs.
 		/// </summary>
 		public ICommand ToggleTesting => new MvxCommand(() =>
 		{
