@@ -53,6 +53,20 @@ namespace Renbevio.Tests
         }
 
         [Fact]
+        public void FindingTripsBeforeTheDestinationIsPickedSaysNoneWasFound()
+        {
+            AppDevice.Launch();
+            Device.Command("permission grant");
+            Device.Command("gps 45.5000 -73.5720");
+            Device.Command("tab planner");
+            Assert.True(Device.WaitFor(() => ((TextView)Device.Find("From")).Text.StartsWith("City Hall"), AppDevice.Timeout));
+
+            Device.Command("tap \"Find trips\"");
+            Assert.True(Device.WaitFor(() => Device.TopDialog != null && Device.Texts(Device.TopDialog.Window.DecorView).Contains("No itinerary found."), AppDevice.Timeout));
+            Assert.Empty(Device.Errors);
+        }
+
+        [Fact]
         public async Task SavedTripsAreListedOpenedAndDeleted()
         {
             AppDevice.Launch();

@@ -300,11 +300,17 @@ namespace Renbevio.Presentation.ViewModels
         }
 
         /// <summary>
-        /// Both _departure and _arrival must be set, by a pick, a swap or the geocoded start, or
-        /// this dereferences null.
+        /// Both _departure and _arrival must be set, by a pick, a swap or the geocoded start;
+        /// without either, the user is told that no itinerary was found.
         /// </summary>
         private async Task FindItineraries()
         {
+            if (_departure == null || _arrival == null)
+            {
+                _messageService.ShowAlert(_languageService.GetString("itinerary_not_found"));
+                return;
+            }
+
             var start = new Position { Latitude = _departure.XY.Latitude, Longitude = _departure.XY.Longitude };
             var end = new Position { Latitude = _arrival.XY.Latitude, Longitude = _arrival.XY.Longitude };
 
