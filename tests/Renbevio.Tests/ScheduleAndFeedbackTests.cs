@@ -3,6 +3,7 @@ using System.Linq;
 using Android;
 using Android.Widget;
 using MvvmCross.Droid.Support.V7.RecyclerView;
+using MvvmCross.Platform;
 using Renbevio.Presentation.ViewModels;
 using Xunit;
 
@@ -57,6 +58,16 @@ namespace Renbevio.Tests
             Device.Command("tap \"" + item.DateDisplay + "\"");
             Device.Command("dialog ok " + DateTime.Today.Year + "-12-25");
             Assert.True(Device.WaitFor(() => Device.TopDialog != null && Device.Texts(Device.TopDialog.Window.DecorView).Contains("No schedule found."), AppDevice.Timeout));
+        }
+
+        [Fact]
+        public void TheScheduleDetailListsTheStopsOfTheRouteGivenByItsIds()
+        {
+            AppDevice.Launch();
+            var detail = Device.Ui(() => Mvx.IocConstruct<ScheduleDetailViewModel>());
+            Device.Ui(() => detail.Init(101, 4));
+            Assert.True(Device.WaitFor(() => detail.Stops.Count == 5, AppDevice.Timeout));
+            Assert.Equal(new[] { "Westgate", "Main St / River Rd", "City Hall", "Main St / Station Blvd", "Eastgate" }, detail.Stops.Select(s => s.Name));
         }
 
         [Fact]

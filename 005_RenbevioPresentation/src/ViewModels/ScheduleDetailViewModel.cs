@@ -45,8 +45,9 @@ namespace Renbevio.Presentation.ViewModels
 
         public async void Init(int routeId, int agencyId)
         {
-            // Init does nothing unless Route was assigned before it is called; every later step
-            // here reads Route.
+            // Route is looked up by its route and agency ids; Init does nothing when none matches,
+            // since every later step here reads Route.
+            Route = (await _routeService.GetFlattenRoutes())?.FirstOrDefault(p => p.Route_Info.Internal_Route_ID == routeId && p.Route_Info.Agency_ID == agencyId)?.Route_Info;
             if (Route == null) return;
 
             // The favorite key is the route's sign followed by the route id, so two routes with
@@ -70,9 +71,10 @@ namespace Renbevio.Presentation.ViewModels
                 if (pat.Count > 1)
                     HasPatterns = true;
 
-                // If no pattern has Is_Base set, pp is null and SetPattern reads pat.Stops on it.
-                var pp = pat.FirstOrDefault(p => p.Is_Base);
-                SetPattern(pp);
+                // If no pattern has Is_Base set, the first one is listed; an empty list lists none.
+                var pp = pat.FirstOrDefault(p => p.Is_Base) ?? pat.FirstOrDefault();
+                if (pp != null)
+                    SetPattern(pp);
             }
 
             RaisePropertyChanged(() => HasPatterns);
@@ -171,7 +173,9 @@ namespace Renbevio.Presentation.ViewModels
                 Name = stop.Name;
 
                 Stop = stop;
-                // First() throws when the stop has no scheduled times.
+                // A stop with no scheduled times gets an empty ScheduleList.
+                if (!stop.Schedule_Time.Any())
+                    return;
                 var ls = stop.Schedule_Time.OrderBy(x=>x).First();
                 var ht = ls;
                 var list = new List<DateTime>();
