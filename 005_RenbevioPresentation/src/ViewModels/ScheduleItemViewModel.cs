@@ -169,8 +169,7 @@ namespace Renbevio.Presentation.ViewModels
                 _patterns = await _transportService.GetPatterns(Route, DateSchedule);
 
                 // A null result shows the alert and resets the route service request. An empty
-                // list of matching stops only shows the alert, and the hour table keeps its old
-                // contents.
+                // list of matching stops empties the hour table and shows the alert.
                 if (_patterns == null)
                 {
                     await CancelLoading();
@@ -211,6 +210,7 @@ namespace Renbevio.Presentation.ViewModels
                     }
                     if (LstStops.Count() == 0)
                     {
+                        LstStopHours?.Clear();
                         _messageService.ShowAlert(_languageService.GetString("schdedule_no_schedule"));
                     } 
                     else 
@@ -238,10 +238,10 @@ namespace Renbevio.Presentation.ViewModels
             if (LstStops.Count() > 0)
             {
 
-                // Define Current Stop
+                // Define Current Stop; a stop id not in the list falls back to the first stop.
                 if (_currentStopId != 0)
                 {
-                    _currentStop = LstStops.First(x => x.Internal_Stop_ID.Equals(_currentStopId));
+                    _currentStop = LstStops.FirstOrDefault(x => x.Internal_Stop_ID.Equals(_currentStopId)) ?? LstStops.First();
                 }
                 else
                 {
@@ -499,8 +499,8 @@ namespace Renbevio.Presentation.ViewModels
         #region Methods
 
         /// <summary>
-        /// Clears the load flags so the next OpenDetails fetches again. LstStopHours is cleared
-        /// without a null check and stays null until a schedule has been built.
+        /// Clears the load flags so the next OpenDetails fetches again. LstStopHours stays null
+        /// until a schedule has been built.
         /// </summary>
         public void CleanData()
         {
@@ -508,7 +508,7 @@ namespace Renbevio.Presentation.ViewModels
             PatternLoaded = false;
             ShowDetails = false;
             LstStops.Clear();
-            LstStopHours.Clear();
+            LstStopHours?.Clear();
         }
 
         public void SetCurrentStopId(int stopId)
