@@ -67,6 +67,24 @@ namespace Renbevio.Tests
         }
 
         [Fact]
+        public async Task TheSpacerBetweenTwoRidesSelectsNothing()
+        {
+            AppDevice.Launch();
+            Device.Command("permission grant");
+            Device.Command("gps 45.5000 -73.5880");
+            var plan = await Mvx.Resolve<IPlannerService>().GetItinerary(new Position { Latitude = 45.5, Longitude = -73.588 },
+                new Position { Latitude = 45.508, Longitude = -73.565 }, DateTime.Today.AddHours(8));
+            Device.Ui(() => new ItineraryViewModel(plan.plan.itineraries[0]).ShowDetails.Execute(null));
+            Assert.True(Device.WaitFor(() => Device.Top is Renbevio.Droid.Views.TripDetailView && Device.Map.Polylines.Count == 1, AppDevice.Timeout));
+            Assert.Empty(Device.Texts(Device.Rows(Device.Find("listTrips"))[3]).Where(t => t != ""));
+
+            Device.Command("row listTrips 3");
+            Device.Command("row listTrips 5");
+            Assert.True(Device.WaitFor(() => Device.Map.Polylines.Count == 2, AppDevice.Timeout));
+            Assert.Empty(Device.Errors);
+        }
+
+        [Fact]
         public async Task SavedTripsAreListedOpenedAndDeleted()
         {
             AppDevice.Launch();

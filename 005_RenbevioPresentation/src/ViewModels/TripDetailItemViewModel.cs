@@ -98,10 +98,10 @@ namespace Renbevio.Presentation.ViewModels
 			RaisePropertyChanged(() => ShowDetails);
 			RaisePropertyChanged(() => CanExpand);
 			// The expanded height is 40 per step, e.g. 3 steps give 120; Steps is null when the
-			// leg had none, and Count then throws.
+			// leg had none, which gives 0.
 			if (Line == TripDetailStep.Walk || Line == TripDetailStep.Transit)
 			{
-				RowHight = ShowDetails ? (Steps.Count * 40) : 0;
+				RowHight = ShowDetails ? ((Steps?.Count ?? 0) * 40) : 0;
 			}
 			else
 			{

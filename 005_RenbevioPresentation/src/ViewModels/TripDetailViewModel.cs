@@ -230,10 +230,11 @@ namespace Renbevio.Presentation.ViewModels
                 return GetCommand<TripDetailItemViewModel>(async (item) =>
                 {
                     // Station rows only mark their name on the map; ride and walk rows carry a leg
-                    // whose own path is overlaid.
+                    // whose own path is overlaid. The spacer between two rides has no leg and does
+                    // nothing.
                     if (item.Line != TripDetailStep.Step && item.Line != TripDetailStep.Line)
                         _mapService.OverlayMaker(item.StepInfos, true);
-                    else
+                    else if (item.Leg != null)
                     {
                         string route = item.Leg.legGeometry.points;
                         System.Collections.Generic.List<LocationService.Position> lstPos = await _plannerService.DecodePolylinePoints(route);
