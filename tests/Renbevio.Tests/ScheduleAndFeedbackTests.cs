@@ -96,5 +96,21 @@ namespace Renbevio.Tests
             Assert.DoesNotContain(items, i => i.Item_ID == 11);
             Assert.True(Device.WaitFor(() => Device.TopDialog != null && Device.Texts(Device.TopDialog.Window.DecorView).Contains("Thank you"), AppDevice.Timeout));
         }
+
+        [Fact]
+        public void SendsTheFormBeforeTheQuestionnairesHaveLoaded()
+        {
+            AppDevice.Launch();
+            var state = TestServer.Start().State;
+            var before = state.Answers.Count;
+            var report = Device.Ui(() => Mvx.IocConstruct<ReportViewModel>());
+            Device.Ui(() => report.Send.Execute(null));
+            Device.Command("type txtRoute 2");
+            Device.Command("dialog txtOk");
+
+            Assert.True(Device.WaitFor(() => state.Answers.Count == before + 1, AppDevice.Timeout));
+            Assert.Equal("2", state.Answers.Last().answer.Line_Number);
+            Assert.Empty(Device.Errors);
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace Renbevio.Presentation.ViewModels
 			_reportSerivce = reportService;
 			_languageService = languageService;
 			_analyticsService = analyticsService;
+			Questionnaires = new ObservableCollection<QuestionnaireViewModel>();
 		}
 
 		public bool IsLoading { get; private set; }
@@ -39,7 +40,7 @@ namespace Renbevio.Presentation.ViewModels
 		public ObservableCollection<QuestionnaireViewModel> Questionnaires { get; set; }
 
 		/// <summary>
-		/// async void: callers cannot await it, and Questionnaires stays null until the first load
+		/// async void: callers cannot await it, and Questionnaires stays empty until the first load
 		/// finishes.
 		/// </summary>
 		public async void Init()
@@ -56,9 +57,8 @@ namespace Renbevio.Presentation.ViewModels
 			}
 			else
 			{
-                // No change notification is raised on this path, so a bound view may keep its
-                // previous list.
                 Questionnaires = new ObservableCollection<QuestionnaireViewModel>();
+                RaisePropertyChanged(() => Questionnaires);
 				_messageService.ShowAlert(_languageService.GetString("feedback_not_found"));
 			}
 			IsLoading = false;
@@ -79,7 +79,7 @@ namespace Renbevio.Presentation.ViewModels
 			if (res != null)
 			{
 				// Collected only once the form is confirmed, so a cancelled form leaves nothing
-				// behind to be sent again. Throws if Send runs before Init has set Questionnaires.
+				// behind to be sent again.
 				foreach (QuestionnaireViewModel item in Questionnaires)
 				{
 					foreach (ReportItemViewModel i in item.Items)
