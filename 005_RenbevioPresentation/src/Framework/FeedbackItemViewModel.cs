@@ -23,13 +23,14 @@ public abstract class FeedbackItemViewModel: BaseViewModel
 		
     /// <summary>
     /// The first read starts a download and returns an empty path. When the download completes, the
-    /// local path is stored and a change is raised so bindings read it again. A failed download
-    /// leaves the path empty.
+    /// local path is stored and a change is raised so bindings read it again. Later reads start no
+    /// download, and a failed download leaves the path empty.
     /// </summary>
     public string IconPath
     {
         get { 
             if(!_iconLoaded){
+            _iconLoaded = true;
             string iconPath = _fileStore.PathCombine("Images", IconFileName(Name));
             string dir = _fileStore.NativePath(iconPath);
             // Any cached copy is deleted so the download writes a fresh file.
@@ -39,7 +40,6 @@ public abstract class FeedbackItemViewModel: BaseViewModel
             Mvx.Resolve<IMvxHttpFileDownloader>().RequestDownload(ImageUrl,dir , () =>
                 {
                     _iconPath = dir;
-                    _iconLoaded = true;
                     RaisePropertyChanged(() => IconPath);
                 }, (ex) =>
                 {
