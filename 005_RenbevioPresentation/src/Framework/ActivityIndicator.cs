@@ -16,14 +16,16 @@ namespace Renbevio.Presentation.Framework
 
     public IDisposable Increment()
     {
-      if (Interlocked.Increment(ref _counter) == 1)
-        _isActive.OnNext(true);
+      lock (_isActive)
+        if (Interlocked.Increment(ref _counter) == 1)
+          _isActive.OnNext(true);
 
       // Each returned token must be disposed exactly once to keep the count balanced.
       return Disposable.Create(() =>
       {
-        if (Interlocked.Decrement(ref _counter) == 0)
-          _isActive.OnNext(false);
+        lock (_isActive)
+          if (Interlocked.Decrement(ref _counter) == 0)
+            _isActive.OnNext(false);
       });
     }
 
