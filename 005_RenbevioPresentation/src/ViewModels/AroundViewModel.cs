@@ -265,12 +265,15 @@ namespace Renbevio.Presentation.ViewModels
 
                 // A refresh that arrives while another is running is dropped, not queued, so the
                 // list stays stale until the next change event.
-                if (_isProcessing)
+                lock (_processingLock)
                 {
-                    return;
-                }
+                    if (_isProcessing)
+                    {
+                        return;
+                    }
 
-                _isProcessing = true;
+                    _isProcessing = true;
+                }
 
                 if (routes != null)
                 {
@@ -317,15 +320,14 @@ namespace Renbevio.Presentation.ViewModels
 
                     foreach (var r in this.Items.Where(item => item.ItemType == ItemType.Route))
                     {
-                        // Removal compares only the route id, not the agency, so a route stays
-                        // while any agency still reports that id.
-                        if (routes.All(rou => rou.Internal_Route_ID != r.Id))
+                        // A route is removed once no reported route has both its id and agency.
+                        if (routes.All(rou => rou.Internal_Route_ID != r.Id || rou.Agency_ID != r.AgencyId))
                         {
                             removed.Add(r);
                         }
                     }
 
-                    this.Items.RemoveAll(x => removed.Exists(rem => rem.Id == x.Id && rem.Title == x.Title));
+                    this.Items.RemoveAll(x => removed.Exists(rem => rem.Id == x.Id && rem.AgencyId == x.AgencyId && rem.Title == x.Title));
                 }
 
                 if (generals != null)
@@ -363,7 +365,7 @@ namespace Renbevio.Presentation.ViewModels
                         }
                     }
 
-                    this.Items.RemoveAll(x => removed.Exists(rem => rem.Id == x.Id));
+                    this.Items.RemoveAll(x => removed.Exists(rem => rem.Id == x.Id && rem.ItemType == x.ItemType));
                 }
 
                 // A new sorted list is assigned, which also raises the Items change.
@@ -418,9 +420,10 @@ namespace Renbevio.Presentation.ViewModels
         }
 
         /// <summary>
-        /// Plain field; the check and set in SetItems are not atomic across threads.
+        /// Checked and set in SetItems under _processingLock, so only one refresh runs at a time.
         /// </summary>
         private bool _isProcessing = false;
+        private readonly object _processingLock = new object();
 
         private readonly IRoutesService _routesService;
         private readonly IMapService _mapService;
