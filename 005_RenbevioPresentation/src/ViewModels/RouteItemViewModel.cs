@@ -117,8 +117,8 @@ namespace Renbevio.Presentation.ViewModels
                 HourObject nextBus = LstStops.First().Hour1;
                 if (!nextBus.HasService) 
                     return _languageService.GetString("service_ended");
-                // Adds 30 seconds so minutes round to the nearest instead of down, e.g. 4 min 20 s
-                // gives 4.8 then "5".
+                // Adds 30 seconds and then drops the fraction, so minutes round to the nearest
+                // instead of down, e.g. 4 min 20 s gives 4.8 then "4".
                 double mins = (nextBus.RealHour - System.DateTime.Now).Add(new System.TimeSpan(0,0,30)).TotalMinutes;
                 // Values under 1, including departures already past, show as "1"; more than 60
                 // show as "+1h".
@@ -126,7 +126,7 @@ namespace Renbevio.Presentation.ViewModels
                     return "1";
                 if (mins > 60)
                     return "+1h";
-                return mins.ToString("F0"); 
+                return System.Math.Floor(mins).ToString("F0"); 
             } 
         }
 
