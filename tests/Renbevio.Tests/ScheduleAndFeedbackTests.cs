@@ -3,6 +3,7 @@ using System.Linq;
 using Android;
 using Android.Widget;
 using MvvmCross.Droid.Support.V7.RecyclerView;
+using MvvmCross.Platform;
 using Renbevio.Presentation.ViewModels;
 using Xunit;
 
@@ -60,6 +61,16 @@ namespace Renbevio.Tests
         }
 
         [Fact]
+        public void TheScheduleDetailListsTheStopsOfTheRouteGivenByItsIds()
+        {
+            AppDevice.Launch();
+            var detail = Device.Ui(() => Mvx.IocConstruct<ScheduleDetailViewModel>());
+            Device.Ui(() => detail.Init(101, 4));
+            Assert.True(Device.WaitFor(() => detail.Stops.Count == 5, AppDevice.Timeout));
+            Assert.Equal(new[] { "Westgate", "Main St / River Rd", "City Hall", "Main St / Station Blvd", "Eastgate" }, detail.Stops.Select(s => s.Name));
+        }
+
+        [Fact]
         public void SendsTheAnswersWithTheConfirmedFormOnlyAndReloads()
         {
             AppDevice.Launch();
@@ -84,6 +95,22 @@ namespace Renbevio.Tests
             Assert.Equal(new[] { 3 }, items.Single(i => i.Item_ID == 14).Int_Values);
             Assert.DoesNotContain(items, i => i.Item_ID == 11);
             Assert.True(Device.WaitFor(() => Device.TopDialog != null && Device.Texts(Device.TopDialog.Window.DecorView).Contains("Thank you"), AppDevice.Timeout));
+        }
+
+        [Fact]
+        public void SendsTheFormBeforeTheQuestionnairesHaveLoaded()
+        {
+            AppDevice.Launch();
+            var state = TestServer.Start().State;
+            var before = state.Answers.Count;
+            var report = Device.Ui(() => Mvx.IocConstruct<ReportViewModel>());
+            Device.Ui(() => report.Send.Execute(null));
+            Device.Command("type txtRoute 2");
+            Device.Command("dialog txtOk");
+
+            Assert.True(Device.WaitFor(() => state.Answers.Count == before + 1, AppDevice.Timeout));
+            Assert.Equal("2", state.Answers.Last().answer.Line_Number);
+            Assert.Empty(Device.Errors);
         }
     }
 }
