@@ -74,6 +74,9 @@ namespace Renbevio.Tests
             var before = state.Answers.Count;
             Device.Command("tap Send");
             Device.Command("type txtRoute 1");
+            Device.Command("type txtTime 14h30");
+            Device.Command("dialog txtOk");
+            Device.Command("type txtTime 2:30 PM");
             Device.Command("dialog txtOk");
 
             Assert.True(Device.WaitFor(() => state.Answers.Count == before + 1, AppDevice.Timeout));

@@ -18,6 +18,7 @@ using Java.Lang;
 using System.Threading.Tasks;
 using System.Reactive;
 using System.Reactive.Subjects;
+using System.Reactive.Linq;
 using Android.Support.V4.Content;
 using System.Globalization;
 using Public_Transport_Route = Renbevio.Client.User.Public_Transport_Route;
@@ -86,6 +87,7 @@ namespace Renbevio.Droid.Infrastructure
 				dialogView.DismissEvent += delegate { tcs.OnNext(Unit.Default); };
 				dialogView.CancelEvent += delegate { tcs.OnNext(Unit.Default); };
 				dialogView.Show();
+				await tcs.FirstAsync();
 			}
 
 		}
@@ -100,9 +102,10 @@ namespace Renbevio.Droid.Infrastructure
 			var txtContent = dialogView.FindViewById<TextView>(Resource.Id.txtServiceContent);
 			txtContent.Text = content;
 
-			// goHome runs however the notice is closed, whether by dismiss or by back-press.
-			dialogView.DismissEvent += delegate { goHome(); };
-			dialogView.CancelEvent += delegate { goHome(); };
+			// goHome runs once however the notice is closed, whether by dismiss or by back-press
+			// (which cancels and then dismisses).
+			dialogView.DismissEvent += delegate { var home = goHome; goHome = null; home?.Invoke(); };
+			dialogView.CancelEvent += delegate { var home = goHome; goHome = null; home?.Invoke(); };
 			dialogView.Show();
 		}
 
@@ -284,11 +287,11 @@ namespace Renbevio.Droid.Infrastructure
                 qr.Line_Number = txtRoute.Text;
                 qr.Direction = txtDir.Text;
                 qr.Comments = txtCommets.Text;
-                // ParseExact needs the exact pattern and culture used to fill the field. A field
-                // edited into any other shape makes it throw FormatException inside this click
-                // handler.
-                var d = DateTime.ParseExact(txtDate.Text, "dd-MM-yyyy", new CultureInfo("en-US"));
-                var t = DateTime.ParseExact(txtTime.Text, "h:mm tt", new CultureInfo("en-US"));
+                // The fields parse back with the exact pattern and culture used to fill them. A
+                // field edited into any other shape keeps the form open to be corrected.
+                if (!DateTime.TryParseExact(txtDate.Text, "dd-MM-yyyy", new CultureInfo("en-US"), DateTimeStyles.None, out var d)
+                    || !DateTime.TryParseExact(txtTime.Text, "h:mm tt", new CultureInfo("en-US"), DateTimeStyles.None, out var t))
+                    return;
                 // d is midnight of the entered day, so only the hour and minute from t are added.
                 // For example, "2:30 PM" gives t.Hour 14 and t.Minute 30, so the result is that
                 // day at 14:30. Seconds are always zero.
