@@ -112,15 +112,15 @@ namespace Android
             (TabChildren(top).FirstOrDefault() ?? top).OnBackPressed();
         }
 
-        /// <summary>Answers the oldest permission prompt for all its permissions.</summary>
-        public static void AnswerPermissions(bool grant)
+        /// <summary>Answers the oldest permission prompt for all its permissions; a cancelled prompt answers with empty arrays.</summary>
+        public static void AnswerPermissions(bool grant, bool cancel = false)
         {
-            if (!IsUiThread) { Ui(() => AnswerPermissions(grant)); return; }
+            if (!IsUiThread) { Ui(() => AnswerPermissions(grant, cancel)); return; }
             PermissionRequest r;
             lock (PermissionRequests) { r = PermissionRequests.FirstOrDefault(); if (r == null) return; PermissionRequests.RemoveAt(0); }
             if (grant) lock (GrantedPermissions) foreach (var p in r.Permissions) GrantedPermissions.Add(p);
-            r.Activity.OnRequestPermissionsResult(r.RequestCode, r.Permissions,
-                r.Permissions.Select(p => grant ? global::Android.Content.PM.Permission.Granted : global::Android.Content.PM.Permission.Denied).ToArray());
+            r.Activity.OnRequestPermissionsResult(r.RequestCode, cancel ? new string[0] : r.Permissions,
+                cancel ? new global::Android.Content.PM.Permission[0] : r.Permissions.Select(p => grant ? global::Android.Content.PM.Permission.Granted : global::Android.Content.PM.Permission.Denied).ToArray());
         }
 
         /// <summary>A GPS (or network) fix: location listeners and the maps' location layer get it.</summary>

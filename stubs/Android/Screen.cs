@@ -27,7 +27,7 @@ gps <lat> <lon>       a location fix
 camera <lat> <lon> [zoom]  move the map camera
 marker <title|index>  tap a map marker
 maptap <lat> <lon>    tap the map
-permission grant|deny answer the permission prompt
+permission grant|deny|cancel  answer the permission prompt (cancel: an interrupted request, empty results)
 network on|off        connect or cut the device's network
 wait <ms>             let the app work
 screen | help | quit";
@@ -219,7 +219,7 @@ screen | help | quit";
                     Ui(() => { var ms = Map.Markers; Map.TapMarker(int.TryParse(a[1], out var i) ? ms[i] : ms.First(m => string.Equals(m.Title, Rest(1), StringComparison.OrdinalIgnoreCase))); });
                     break;
                 case "maptap": Ui(() => Map.TapMap(new LatLng(D(1), D(2)))); break;
-                case "permission": Ui(() => AnswerPermissions(a[1] == "grant")); break;
+                case "permission": Ui(() => AnswerPermissions(a[1] == "grant", a[1] == "cancel")); break;
                 case "network": NetworkConnected = a[1] == "on"; break;
                 case "wait": Settle(TimeSpan.FromMilliseconds(D(1))); break;
                 case "screen": case "help": break;

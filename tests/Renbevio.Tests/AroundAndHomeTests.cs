@@ -50,6 +50,7 @@ namespace Renbevio.Tests
         public void TickerRotatesTheServerTickersAndTellsWhenTheNetworkIsGone()
         {
             AppDevice.Launch();
+            Device.Command("permission cancel");
             string Ticker() => Device.Ui(() => string.Join(" ", Device.Texts(Device.Find("announcement_slider"))));
             Wait(() => Ticker().Contains("Main Street works"));
             Wait(() => Ticker().Contains("Station Express X4"));
@@ -60,6 +61,7 @@ namespace Renbevio.Tests
             }
             finally { Device.NetworkConnected = true; }
             Wait(() => Ticker().Contains("Main Street works"));
+            Assert.Empty(Device.Errors);
         }
 
         [Fact]

@@ -242,8 +242,8 @@ namespace Renbevio.Droid.Views
                 case RequestLocationId:
                     {
                         // Only the first result is checked. An empty grantResults array, as from a
-                        // cancelled request, would throw here.
-                        if (grantResults[0] == Permission.Granted)
+                        // cancelled request, counts as denied.
+                        if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                         {
                             //Permission granted
                             await LocaliseUser();                            
