@@ -53,14 +53,17 @@ namespace Renbevio.Droid.Infrastructure
 
                 var map = new Dictionary<string, string>();
                 map.Add("utteranceId", utteranceId);
+                // The completion is subscribed to before speaking, so a short text that the
+                // engine finishes at once is not missed.
+                var completed = _utteranceCompleted
+                    .Where(uId => uId == utteranceId)
+                    .Take(1)
+                    .ToTask();
                 // QueueMode.Add adds the text after any speech in progress instead of cutting it
                 // off.
                 _textToSpeech.Speak(text, QueueMode.Add, map);
 
-                await _utteranceCompleted
-                    .Where(uId => uId == utteranceId)
-                    .Take(1)
-                    .ToTask();
+                await completed;
             }
         }
 
