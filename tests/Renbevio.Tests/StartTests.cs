@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Android;
 using Android.Widget;
 using MvvmCross.Platform;
+using Renbevio.Business.Services;
 using Renbevio.Common;
 using Renbevio.Common.Infrastructure;
 using Xunit;
@@ -28,6 +29,10 @@ namespace Renbevio.Tests
             Device.Command("permission grant");
             Device.Command("gps 45.5080 -73.5720");
             Assert.True(Device.WaitFor(() => Device.Map.CameraPosition.Target.Latitude == 45.508, AppDevice.Timeout));
+            var minutes = 0;
+            Device.Ui(() => Mvx.Resolve<ISystemClockEngine>().MinuteChanged += (s, e) => minutes++);
+            Device.Broadcast(new Android.Content.Intent(Android.Content.Intent.ActionTimeTick));
+            Assert.Equal(1, minutes);
             Assert.Empty(Device.Errors);
         }
 

@@ -14,13 +14,12 @@ namespace Renbevio.Droid.PlateformIntegration
         {
             var tickReceiver = new TickReceiver();
 
-            // The receiver is registered on whichever activity is on top when this engine is
-            // built.
-            MvvmCross.Platform.Mvx.Resolve<MvvmCross.Platform.Droid.Platform.IMvxAndroidCurrentTopActivity>().Activity.RegisterReceiver(tickReceiver, new IntentFilter(Intent.ActionTimeTick));
+            // The receiver is registered on the application context of the activity on top when
+            // this engine is built, so it outlives that activity as the engine does.
+            MvvmCross.Platform.Mvx.Resolve<MvvmCross.Platform.Droid.Platform.IMvxAndroidCurrentTopActivity>().Activity.ApplicationContext.RegisterReceiver(tickReceiver, new IntentFilter(Intent.ActionTimeTick));
 
-            // Forwards the receiver's event by adding this engine's current handler list; handlers
-            // added to the engine later are not forwarded.
-            tickReceiver.MinuteChanged += MinuteChanged;
+            // Forwards the receiver's event to the handlers attached to this engine at each tick.
+            tickReceiver.MinuteChanged += (sender, e) => MinuteChanged?.Invoke(sender, e);
         }
 
         public event EventHandler MinuteChanged;
