@@ -75,7 +75,9 @@ namespace Android.Locations
     {
         public List<string> AddressLines { get; } = new List<string>();
         public string GetAddressLine(int index) => index < AddressLines.Count ? AddressLines[index] : null;
+        public string Locality { get; set; }
         public string SubLocality { get; set; }
+        public string AdminArea { get; set; }
         public string SubAdminArea { get; set; }
         public string CountryName { get; set; }
         public string PostalCode { get; set; }
@@ -102,10 +104,10 @@ namespace Android.Locations
             {
                 string Part(string type) => r.GetProperty("address_components").EnumerateArray()
                     .Where(c => c.GetProperty("types").EnumerateArray().Any(t => t.GetString() == type)).Select(c => c.GetProperty("long_name").GetString()).FirstOrDefault();
-                var a = new Address { FeatureName = r.TryGetProperty("name", out var n) ? n.GetString() : null, SubLocality = Part("locality"),
-                    SubAdminArea = Part("administrative_area_level_1"), CountryName = Part("country"), PostalCode = Part("postal_code") };
+                var a = new Address { FeatureName = r.TryGetProperty("name", out var n) ? n.GetString() : null, Locality = Part("locality"), SubLocality = Part("sublocality"),
+                    AdminArea = Part("administrative_area_level_1"), SubAdminArea = Part("administrative_area_level_2"), CountryName = Part("country"), PostalCode = Part("postal_code") };
                 var f = r.GetProperty("formatted_address").GetString();
-                var cut = a.SubLocality == null ? -1 : f.IndexOf(", " + a.SubLocality, StringComparison.Ordinal);
+                var cut = a.Locality == null ? -1 : f.IndexOf(", " + a.Locality, StringComparison.Ordinal);
                 a.AddressLines.AddRange(cut > 0 ? new[] { f.Substring(0, cut), f.Substring(cut + 2) } : new[] { f });
                 return a;
             }).ToList();

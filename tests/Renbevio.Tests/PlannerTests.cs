@@ -25,6 +25,7 @@ namespace Renbevio.Tests
             Device.Command("gps 45.5000 -73.5720");
             Device.Command("tab planner");
             Assert.True(Device.WaitFor(() => ((TextView)Device.Find("From")).Text.StartsWith("City Hall"), AppDevice.Timeout));
+            Assert.EndsWith(" Lakeside USA Lake County", Device.Ui(() => ((TextView)Device.Find("From")).Text));
 
             Device.Command("type To Tr");
             Assert.True(Device.WaitFor(() => Rows("#1") > 0, AppDevice.Timeout));

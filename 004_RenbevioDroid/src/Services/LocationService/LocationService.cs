@@ -118,8 +118,8 @@ namespace Renbevio.Droid.Services.LocationService
 				var bestLocationMatch = validAddressess.First();
 				return new LocationItem {
 					Address    = bestLocationMatch.GetAddressLine(0),
-					City       = bestLocationMatch.SubLocality,
-					State      = bestLocationMatch.SubAdminArea,
+					City       = bestLocationMatch.Locality,
+					State      = bestLocationMatch.AdminArea,
 					Country    = bestLocationMatch.CountryName,
 					ZipCode    = bestLocationMatch.PostalCode,
 					LocationName = bestLocationMatch.FeatureName,
