@@ -57,6 +57,7 @@ namespace Renbevio.Tests
         public async Task SavedTripsAreListedOpenedAndDeleted()
         {
             AppDevice.Launch();
+            Device.Command("permission grant");
             var plan = await Mvx.Resolve<IPlannerService>().GetItinerary(new Position { Latitude = 45.5, Longitude = -73.572 },
                 new Position { Latitude = 45.508, Longitude = -73.588 }, DateTime.Today.AddHours(8));
             var detail = Mvx.IocConstruct<TripDetailViewModel>();
@@ -71,6 +72,10 @@ namespace Renbevio.Tests
             Device.Ui(() => saved.ToDetails.Execute(saved.Items[1]));
             Assert.True(Device.WaitFor(() => Device.Top is Renbevio.Droid.Views.TripDetailView, AppDevice.Timeout));
             Assert.Equal("City Hall - Park West", ((TripDetailViewModel)((Renbevio.Droid.Views.TripDetailView)Device.Top).ViewModel).Title);
+            Device.Command("back");
+            Device.Command("gps 45.5000 -73.5720");
+            Device.Settle(TimeSpan.FromSeconds(2.5));
+            Assert.Empty(Device.Ui(() => Device.Map.Polylines));
 
             var deleted = saved.Items[0].SavedTripItem.Identifier;
             Device.Ui(() => saved.Items[0].DeleteTrip.Execute(null));

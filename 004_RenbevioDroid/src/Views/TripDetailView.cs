@@ -30,6 +30,7 @@ namespace Renbevio.Droid.Views
         private IMapService _mapService;
         private IUserService _userService;
         private IAnalyticsService _analytics;
+        private int _pauses;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -68,8 +69,8 @@ namespace Renbevio.Droid.Views
         }
 
         /// <summary>
-        /// Drawing waits for a current position, polling each second; if none ever comes this loop
-        /// never ends.
+        /// Drawing waits for a current position, polling each second; a pause ends the wait, and the
+        /// next resume asks for the map again and starts a new one.
         /// </summary>
         public async void OnMapReady(GoogleMap map)
         {
@@ -78,9 +79,12 @@ namespace Renbevio.Droid.Views
                 _mapService.SetMapView(map);
                 map.UiSettings.MyLocationButtonEnabled = true;
                 map.MyLocationEnabled = true;
+                var pauses = _pauses;
                 while (this._userService.GetCurrentPos() == null)
                 {
                     await Task.Delay(1000);
+                    if (pauses != _pauses)
+                        return;
                 }
                 await ViewModel.DrawInMap();
             }
@@ -94,6 +98,12 @@ namespace Renbevio.Droid.Views
             // The map is requested again on each resume, so this callback can run more than once.
             var mainMap = (MapFragment)this.FragmentManager.FindFragmentById(Resource.Id.map2);
             mainMap.GetMapAsync(this);
+        }
+
+        protected override void OnPause()
+        {
+            _pauses++;
+            base.OnPause();
         }
     }
 }
