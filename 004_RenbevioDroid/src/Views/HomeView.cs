@@ -55,6 +55,7 @@ namespace Renbevio.Droid.Views
 
         bool hasPermission = true;
         bool permissionRequested = false;
+        int localisations;
 
         /// <summary>
         /// Tabs must be created after SetContentView, since CreateTab uses the TabHost from the
@@ -221,7 +222,7 @@ namespace Renbevio.Droid.Views
 
         /// <summary>
         /// Turns on the location layer, then polls once a second until a position exists and
-        /// centres the map at zoom 16. If no position ever arrives, the loop never ends.
+        /// centres the map at zoom 16. A later call, or the activity finishing, ends the wait.
         /// </summary>
         async Task LocaliseUser()
         {
@@ -229,8 +230,13 @@ namespace Renbevio.Droid.Views
             // This only warns when device location is off. The wait below still runs.
             if (Settings.Secure.GetInt(ContentResolver, Settings.Secure.LocationMode) == (int)LocationMode.Off)
                 _messageService.ShowAlert(_languageService.GetString("location_not_found"));
+            var localisation = ++localisations;
             while (_positionService.GetCurrentPos() == null)
+            {
                 await Task.Delay(1000);
+                if (localisation != localisations || IsFinishing)
+                    return;
+            }
             var cameraUpdate = CameraUpdateFactory.NewLatLngZoom(new LatLng(((General_Position)_positionService.GetCurrentPos()).Lat, ((General_Position)_positionService.GetCurrentPos()).Lon), 16f);
             _map.MoveCamera(cameraUpdate);
         }
