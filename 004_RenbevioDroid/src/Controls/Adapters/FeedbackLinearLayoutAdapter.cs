@@ -36,7 +36,7 @@ namespace Renbevio.Droid.Controls.Adapters
                 case User_Feedback_Item.Feedback_Type.SetupSuccessful:
                     return base.GetBindableView(convertView, dataContext, parent, Resource.Layout.item_comment_setup);
                 default:
-                    return base.GetBindableView(convertView, dataContext, parent, 2130903081);
+                    return base.GetBindableView(convertView, dataContext, parent, Resource.Layout.item_feedback);
             }
         }
     }

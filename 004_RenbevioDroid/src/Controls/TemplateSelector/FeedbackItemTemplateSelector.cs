@@ -37,7 +37,7 @@ namespace Renbevio.Droid.Controls.TemplateSelector
 				case User_Feedback_Item.Feedback_Type.SetupSuccessful:
 					return Resource.Layout.item_comment_setup;
 				default:
-					return 2130903082;
+					return Resource.Layout.item_feedback_selector;
 			}
 		}
 	}
