@@ -32,8 +32,8 @@ namespace Renbevio.Droid.Controls
 		/// </summary>
 		public override void SetText(ICharSequence text, BufferType type)
 		{
-			// A null text throws here, because ToString is called on it before parsing.
-			ISpanned spanned = Html.FromHtml(text.ToString());
+			// A null text shows as empty text.
+			ISpanned spanned = Html.FromHtml(text?.ToString() ?? string.Empty);
 			base.SetText(spanned, type);
 		}
 	}
