@@ -102,8 +102,9 @@ namespace Renbevio.Droid.PlateformIntegration
 
             var downloader = Mvx.Resolve<IMvxHttpFileDownloader>();
             
-            // The completion callback stores bytes and path once the file is on disk; failures are
-            // ignored, leaving the agency uncached so a later call retries.
+            // The completion callback stores bytes and path once the file is on disk, replacing what
+            // an earlier request for the same agency stored; failures are ignored, leaving the
+            // agency uncached so a later call retries.
             downloader.RequestDownload(url, nativePath, () =>
             {
                 var bitmap = BitmapFactory.DecodeFile(nativePath);
@@ -111,10 +112,10 @@ namespace Renbevio.Droid.PlateformIntegration
                 {
                     bitmap.Compress(Bitmap.CompressFormat.Png, 0, ms);
                     byte[] bitmapData = ms.ToArray();
-                    _logosBytes.Add(agencyId, bitmapData);
+                    _logosBytes[agencyId] = bitmapData;
                 }
 
-                _logosPath.Add(agencyId, nativePath);
+                _logosPath[agencyId] = nativePath;
             }, ex => 
             {
             });
