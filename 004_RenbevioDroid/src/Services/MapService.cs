@@ -39,7 +39,7 @@ namespace Renbevio.Droid.Services
 		private readonly IMvxAndroidCurrentTopActivity _topActivity;
 
         GoogleMap _mapView;
-        General_Position _mapPosition = new General_Position();
+        General_Position _mapPosition;
         List<Near_By_Route_Stop> _busPos;
 		List<General_Arround_Object> _generalPos;
 		List<Client.Transport.General_Arround_Object> _movingBusesPos;
@@ -135,6 +135,8 @@ namespace Renbevio.Droid.Services
 			if(currentMovingCounter != _movingCounter) //there was another exec.
 				return; 
 
+			if (_mapPosition == null)
+				_mapPosition = new General_Position();
 			_mapPosition.Lat = e.Position.Target.Latitude;
 			_mapPosition.Lon = e.Position.Target.Longitude;
 
@@ -203,10 +205,10 @@ namespace Renbevio.Droid.Services
 					return;
 				}
 
-				// A bus counts as unchanged when any tracked marker sits at exactly its
+				// A bus counts as unchanged when its own marker sits at exactly its
 				// coordinates. Otherwise it is treated as moved.
-				found = _movingBusesMarkers.Exists(m =>
-					m.Position.Latitude.Equals(busPos.Position.Lat)
+				found = _movingBusesMarkers.Exists(m => CompareMarkersAndItem(m, busPos)
+					&& m.Position.Latitude.Equals(busPos.Position.Lat)
 					&& m.Position.Longitude.Equals(busPos.Position.Lon));
 
 				if (!found)
@@ -412,7 +414,7 @@ namespace Renbevio.Droid.Services
 				var options = new PolylineOptions().InvokeColor(myColor).InvokeWidth(20);
 
 				// An empty pos leaves the builder with no points, so Build throws. The catch then
-				// returns false after the previous route has already been cleared.
+				// clears what this call drew and returns false; the previous route is already gone.
 				var lat_lng_builder = new LatLngBounds.Builder();
 
 				foreach (var item in pos)
@@ -498,6 +500,7 @@ namespace Renbevio.Droid.Services
 			}
 			catch (Exception)
 			{
+				ClearRoute();
 				return false;
 			}
 
