@@ -86,6 +86,9 @@ namespace Renbevio.Droid.Controls.Adapters
 
             var tripSuggestion = GetItem(position) as TransportIemViewModel;
 
+            // Other rows start white, so a recycled row's old stripe is not read back as a line
+            // colour.
+            v.SetBackgroundColor(Android.Graphics.Color.White);
             if (tripSuggestion?.ItemType != null)
             {
                 if (tripSuggestion.ItemType == ItemType.Route)
