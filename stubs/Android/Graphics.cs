@@ -128,6 +128,16 @@ namespace Android.Graphics.Drawables
         }
 
         public override string ToString() => Name ?? GetType().Name;
+
+        /// <summary>The drawable's shared state; NewDrawable makes another instance of it.</summary>
+        public ConstantState GetConstantState() => new ConstantState(this);
+
+        public class ConstantState : Java.Lang.Object
+        {
+            readonly Drawable _drawable;
+            internal ConstantState(Drawable drawable) { _drawable = drawable; }
+            public Drawable NewDrawable() => (Drawable)_drawable.MemberwiseClone();
+        }
     }
 
     public class ColorDrawable : Drawable

@@ -23,6 +23,7 @@ namespace Android
         {
             public const int SelectableItemBackground = 16843534;
             public const int ProgressBarStyleHorizontal = 16842872;
+            public const int ScrollViewStyle = 16842880;
         }
 
         public static class Id

@@ -49,7 +49,7 @@ namespace Renbevio.Droid.Controls
         /// Both shorter constructors pass the same default style to the three-argument constructor.
         /// </summary>
         public LinearScrollView(Context context, IAttributeSet attrs)
-            : this(context, attrs, 16973870)
+            : this(context, attrs, Android.Resource.Attribute.ScrollViewStyle)
         {
         }
 
@@ -62,7 +62,7 @@ namespace Renbevio.Droid.Controls
         }
 
         public LinearScrollView(Context context)
-            : this(context, null, 16973870)
+            : this(context, null, Android.Resource.Attribute.ScrollViewStyle)
         {
         }
 
@@ -230,9 +230,9 @@ namespace Renbevio.Droid.Controls
                     continue;
                 // Set index as a tag for current view
                 newView.SetTag(_TAG_INDEX, i);
-                // The background is reassigned on every pass. Without ItemBackgroundDrawable, each
-                // row gets its own drawable from the theme.
-                newView.Background = this.ItemBackgroundDrawable != null ? this.ItemBackgroundDrawable : this.GetDefaultSelectorBackground();
+                // The background is reassigned on every pass. Each row gets its own drawable: a copy
+                // of ItemBackgroundDrawable, or without it one from the theme.
+                newView.Background = this.ItemBackgroundDrawable != null ? this.ItemBackgroundDrawable.GetConstantState().NewDrawable() : this.GetDefaultSelectorBackground();
 
                 if (oldView != null)
                 {
