@@ -18,7 +18,9 @@ namespace Renbevio.Droid.Behaviors
 		public ListViewInfiniteScrollBehavior(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
 			// Reads the load-more cell layout id from the XML; -1 when it is not set.
-			var loadMoreCellId = context.ObtainStyledAttributes(attrs, Resource.Styleable.ListViewInfiniteScrollBehavior).GetResourceId(0, -1);
+			var a = context.ObtainStyledAttributes(attrs, Resource.Styleable.ListViewInfiniteScrollBehavior);
+			var loadMoreCellId = a.GetResourceId(0, -1);
+			a.Recycle();
 			_renbevioAdapter = new InfiniteAdapter(Context);
 		    _renbevioAdapter.SetLoadMoreCell(loadMoreCellId);
 		}
