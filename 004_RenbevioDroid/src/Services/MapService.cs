@@ -39,7 +39,7 @@ namespace Renbevio.Droid.Services
 		private readonly IMvxAndroidCurrentTopActivity _topActivity;
 
         GoogleMap _mapView;
-        General_Position _mapPosition;
+        General_Position _mapPosition = new General_Position();
         List<Near_By_Route_Stop> _busPos;
 		List<General_Arround_Object> _generalPos;
 		List<Client.Transport.General_Arround_Object> _movingBusesPos;
@@ -135,8 +135,6 @@ namespace Renbevio.Droid.Services
 			if(currentMovingCounter != _movingCounter) //there was another exec.
 				return; 
 
-			if (_mapPosition == null)
-				_mapPosition = new General_Position();
 			_mapPosition.Lat = e.Position.Target.Latitude;
 			_mapPosition.Lon = e.Position.Target.Longitude;
 
