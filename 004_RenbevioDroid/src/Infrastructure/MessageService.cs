@@ -104,8 +104,9 @@ namespace Renbevio.Droid.Infrastructure
 
 			// goHome runs once however the notice is closed, whether by dismiss or by back-press
 			// (which cancels and then dismisses).
-			dialogView.DismissEvent += delegate { var home = goHome; goHome = null; home?.Invoke(); };
-			dialogView.CancelEvent += delegate { var home = goHome; goHome = null; home?.Invoke(); };
+			EventHandler close = delegate { var home = goHome; goHome = null; home?.Invoke(); };
+			dialogView.DismissEvent += close;
+			dialogView.CancelEvent += close;
 			dialogView.Show();
 		}
 
