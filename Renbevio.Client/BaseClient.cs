@@ -26,7 +26,7 @@ namespace Renbevio.Client
             BasicHttpBinding binding = new BasicHttpBinding();
             binding.Name = "basicHttpBinding";
             binding.MaxBufferSize = int.MaxValue;
-            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MaxReceivedMessageSize = int.MaxValue;
             binding.ReaderQuotas = XmlDictionaryReaderQuotas.Max;
             TimeSpan timeout = new TimeSpan(0, 1, 0);
             binding.SendTimeout = timeout;

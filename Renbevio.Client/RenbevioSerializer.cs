@@ -17,7 +17,7 @@ namespace Renbevio.Client
 
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
 
-                ret = (T)serializer.Deserialize(ms);
+                ret = serializer.Deserialize(ms);
             }
             else
             {
@@ -25,7 +25,7 @@ namespace Renbevio.Client
 
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
 
-                ret = (T)serializer.Deserialize(ms);
+                ret = serializer.Deserialize(ms);
             }
             return (T)ret;
 

@@ -79,8 +79,7 @@ namespace Renbevio.Client
         {
             if (!await CheckSecurityId(securityId) ||
                 !await CheckServerOK()) return;
-            var t = _proxy.Get_User_TickersAsync(securityId, true);
-            var tt = t.ContinueWith(x =>
+            this.Tickers = await _proxy.Get_User_TickersAsync(securityId, true).ContinueWith(x =>
             {
                 if (x.IsFaulted) //no tickers on failure
                 {
@@ -90,7 +89,6 @@ namespace Renbevio.Client
                 return x.Result;
 
             });
-            this.Tickers = await tt;
 
             if (TickersUpdated != null)
                 TickersUpdated(this, new BoolEventArgs(this.Tickers != null));
@@ -104,8 +102,7 @@ namespace Renbevio.Client
                    !await CheckServerOK()) return;
 
 
-            var t = _proxy.Get_General_Arround_Items_ByTypeAsync(securityId, (byte)enum_GAO_TYPE.Bus_Stop, position, 500, false);
-            var tt = t.ContinueWith(x =>
+            this.GeneralObjects = await _proxy.Get_General_Arround_Items_ByTypeAsync(securityId, (byte)enum_GAO_TYPE.Bus_Stop, position, 500, false).ContinueWith(x =>
             {
                 if (x.IsFaulted) //no items on failure
                 {
@@ -114,7 +111,6 @@ namespace Renbevio.Client
 
                 return x.Result;
             });
-            this.GeneralObjects = await tt;
 
 
             if (GeneralItemsUpdated != null)
@@ -126,8 +122,7 @@ namespace Renbevio.Client
             if (!await CheckSecurityId(securityId) ||
                 !await CheckServerOK()) return;
 
-            var t = _proxy.Get_Public_Transport_Near_By_RoutesAsync(securityId, position, 500);
-            var tt = t.ContinueWith(x =>
+            this.Routes = await _proxy.Get_Public_Transport_Near_By_RoutesAsync(securityId, position, 500).ContinueWith(x =>
             {
                 if (x.IsFaulted) //no routes on failure
                 {
@@ -136,8 +131,6 @@ namespace Renbevio.Client
 
                 return x.Result;
             });
-
-            this.Routes = await tt;
         }
         #endregion
         #region favorite
