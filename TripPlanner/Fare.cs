@@ -9,6 +9,6 @@ namespace TripPlanner
     public class Fare
     {
         [JsonPropertyAttribute("fare1Field")]
-        public IList<Fare1> fare1 { get; set; }
+        public IList<FareEntry> fare1 { get; set; }
     }
 }

@@ -109,7 +109,7 @@ namespace Renbevio.Stubs.Server
                 walkDistance = Math.Round(legs.Where(l => l.mode == "WALK").Sum(l => l.distance), 1), walkDistanceSpecified = true,
                 transfers = rides.Count - 1, transfersSpecified = true,
                 elevationGainedSpecified = true, elevationLostSpecified = true,
-                fare = new Fare { fare1 = new List<Fare1> { new Fare1 { key = 0, value = new Value { cents = rides.Sum(r => r.P.Route.fare), currency = new Currency() } } } },
+                fare = new Fare { fare1 = new List<FareEntry> { new FareEntry { key = 0, value = new Value { cents = rides.Sum(r => r.P.Route.fare), currency = new Currency() } } } },
                 legs = legs
             };
         }

@@ -18,7 +18,7 @@ namespace TripPlanner
         special,
     }
 
-    public class Fare1
+    public class FareEntry
     {
         [JsonPropertyAttribute("keyField")]
         public int key { get; set; }
