@@ -106,14 +106,12 @@ namespace Renbevio.Business.BP
                     Lon = mapCenterPos.Lon
                 };
 
-                General_Position sentPos = gPos;
-
                 await _client.GetGeneralItems(securityId, gPos);
                 await _client.GetRoutesAround(securityId, gPos);
 
                 General_Position newMapPos = _mapService.GetMapCenterPos();
-                if (!(newMapPos.Lat.Equals(sentPos.Lat)
-                    && newMapPos.Lon.Equals(sentPos.Lon)))
+                if (!(newMapPos.Lat.Equals(gPos.Lat)
+                    && newMapPos.Lon.Equals(gPos.Lon)))
                 {
                     // Map has been moved while client was updating service
                     // Don't send ObjectsUpdated event to allow new start of GetItemsAround();

@@ -45,10 +45,9 @@ namespace Renbevio.Business.Database
 
         public async Task<bool> DownloadBase()
         {
-            string dbName = DB_NAME;
             string dbPath = _fileManager.PersonalFolder;
 
-            string fullPath = Path.Combine(dbPath, dbName);
+            string fullPath = Path.Combine(dbPath, DB_NAME);
             _downloadFinished = false;
             _fileDownloader.RequestDownload(DB_URL, fullPath, success, fail);
 

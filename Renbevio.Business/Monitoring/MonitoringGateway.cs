@@ -17,7 +17,7 @@ namespace Renbevio.Business.Monitoring
         private MonitoringResult _resRoutes;
         private MonitoringResult _resReports;
 
-        public string Target => "Target : Server " + ((BaseClient)_userClient).TargetServer + " / DB " + _userClient.TargetDB;
+        public string Target => "Target : Server " + _userClient.TargetServer + " / DB " + _userClient.TargetDB;
 
         public bool TestingStarted { get; set; }
 
@@ -108,7 +108,7 @@ namespace Renbevio.Business.Monitoring
             return new MonitoringResult()
             {
                 TargetDB = _userClient.TargetDB,
-                TargetServer = ((BaseClient)_userClient).TargetServer,
+                TargetServer = _userClient.TargetServer,
                 Method = method
             };
         }

@@ -44,9 +44,7 @@ namespace Renbevio.Business.Services
 
         public async Task<List<Favorites>> GetFavorites(FavoritesType type)
         {
-            var items = await _cnx.GetTable<Favorites>().Where(x => x.FavType.Equals(type)).ToListAsync();
-
-            return items;
+            return await _cnx.GetTable<Favorites>().Where(x => x.FavType.Equals(type)).ToListAsync();
         }
 
         public async Task DeleteFavorite(Favorites f)

@@ -13,7 +13,7 @@ namespace Renbevio.Business.Services
         void ShowStops(string num, string sign, Dictionary<string, Action> stops);
         Task<Questionnaire_Response> SendReport();
         Task<List<Agency>> ShowAgencies(List<Agency> allAgencies, List<Agency> selectedAgencies);
-        void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Renbevio.Client.User.Public_Transport_Route ra);
+        void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Renbevio.Client.User.Public_Transport_Route route);
         void ShowClose();
         void NotifyRowCellChange();
     }

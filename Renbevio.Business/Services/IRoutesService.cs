@@ -34,7 +34,7 @@ namespace Renbevio.Business.Services
 		void SetStopAndSign(int stopId, int routeId, string headsign);
 		/// <summary>
 		/// Returns the values in the order stop id, route id, headsign, which differs from the
-		/// order taken by SetStopAndSign.
+		/// order taken by RequestSchedule.
 		/// </summary>
 		Tuple<int, int, string> GetStopAndSign();
 

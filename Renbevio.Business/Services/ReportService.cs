@@ -34,13 +34,13 @@ namespace Renbevio.Business.Services
             _items.Clear();
             _questionnaires.Add(qr);
             // Failed surveys stay queued and are resent with the next report.
-            bool f = await _transportService.SendSurveys(_questionnaires.ToArray());
-            if (f)
+            bool sent = await _transportService.SendSurveys(_questionnaires.ToArray());
+            if (sent)
             {
                 _questionnaires.Clear();
                 _items.Clear();
             }
-            return f;
+            return sent;
         }
     }
 }

@@ -471,7 +471,7 @@ namespace Renbevio.Droid.Infrastructure
             return tv;
 		}
 
-		public void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Public_Transport_Route ra)
+		public void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Public_Transport_Route route)
 		{
 		}
 

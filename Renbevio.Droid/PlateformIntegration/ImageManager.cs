@@ -55,11 +55,11 @@ namespace Renbevio.Droid.PlateformIntegration
             return null;
         }
 
-        public void GetLogosAround(string baseUrl, List<int> ar)
+        public void GetLogosAround(string baseUrl, List<int> agencyIds)
         {
             // Only the URL map is reset; paths and bytes stay cached across calls.
             _logosUrl.Clear();
-            foreach (var i in ar)
+            foreach (var i in agencyIds)
             {
                 // Logo URL is the base URL followed by the agency id and ".png", e.g. base +
                 // "12.png".
