@@ -20,7 +20,7 @@ namespace Renbevio.Droid.Behaviors
         {
             var a = context.ObtainStyledAttributes(attrs, Resource.Styleable.Behavior);
             // -1 when the layout sets no target id, in which case the lookup gives no view.
-            _viewId = a.GetResourceId(0, -1);
+            _viewId = a.GetResourceId(Resource.Styleable.Behavior_targetView, -1);
             a.Recycle();
         }
 

@@ -19,7 +19,7 @@ namespace Renbevio.Droid.Behaviors
 		{
 			// Reads the load-more cell layout id from the XML; -1 when it is not set.
 			var a = context.ObtainStyledAttributes(attrs, Resource.Styleable.ListViewInfiniteScrollBehavior);
-			var loadMoreCellId = a.GetResourceId(0, -1);
+			var loadMoreCellId = a.GetResourceId(Resource.Styleable.ListViewInfiniteScrollBehavior_loadMoreCell, -1);
 			a.Recycle();
 			_renbevioAdapter = new InfiniteAdapter(Context);
 		    _renbevioAdapter.SetLoadMoreCell(loadMoreCellId);

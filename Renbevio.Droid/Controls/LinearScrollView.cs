@@ -284,9 +284,9 @@ namespace Renbevio.Droid.Controls
             View boundView = this.GetBoundView(id);
             if (boundView != null)
             {
-                var fixedViewInfo = new ListView.FixedViewInfo((ListView)null)
+                var fixedViewInfo = new ListView.FixedViewInfo(null)
                 {
-                    Data = (Java.Lang.Object)null,
+                    Data = null,
                     IsSelectable = false,
                     View = boundView
                 };
@@ -307,7 +307,7 @@ namespace Renbevio.Droid.Controls
 
         protected virtual View GetBoundView(int id)
         {
-            if (id == -1)
+            if (id == DEFAULT_HEADER_ID)
                 return null;
             // Inflates through the current MvvmCross binding context with no parent view.
             return MvxAndroidBindingContextHelpers.Current().BindingInflate(id, null);

@@ -256,9 +256,8 @@ namespace Renbevio.Droid.Infrastructure
 			var tcs = new TaskCompletionSource<Questionnaire_Response>();
 			var qr = new Questionnaire_Response();
 			var act = _mvxAndroidCurrentTopActivity.Activity;
-			var layout = Resource.Layout.FormLayout;
 			var dialogView = new Dialog(act, _dialogTheme);
-			dialogView.SetContentView(layout);
+			dialogView.SetContentView(Resource.Layout.FormLayout);
 
 			var txtDate = dialogView.FindViewById<EditText>(Resource.Id.txtDate);
 			// The en-US culture fixes the digits and the AM/PM designator, so the text written
@@ -330,10 +329,10 @@ namespace Renbevio.Droid.Infrastructure
                 // still count as the same agency.
                 bool isSelected = localSelected.Any(x => x.ID == a.ID);
 
-                var step = new RelativeLayout(act);
-                step.SetPadding(10, 10, 10, 10);
-                step.SetVerticalGravity(GravityFlags.Center);
-                step.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+                var row = new RelativeLayout(act);
+                row.SetPadding(10, 10, 10, 10);
+                row.SetVerticalGravity(GravityFlags.Center);
+                row.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
                 var image = 0;
                 // Maps an agency ID to its logo. Any ID not listed here gets the same logo as ID
                 // 4.
@@ -364,20 +363,20 @@ namespace Renbevio.Droid.Infrastructure
                 var param = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
                 param.AddRule(LayoutRules.CenterVertical);
                 imageView.LayoutParameters = param;
-                step.AddView(imageView);
+                row.AddView(imageView);
 
-                var txtComment = new TextView(act);
-                txtComment.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(_mvxAndroidCurrentTopActivity.Activity, Resource.Color.white)));
-                txtComment.Text = a.Agency_Name;
-                txtComment.Gravity = GravityFlags.CenterVertical;
+                var txtName = new TextView(act);
+                txtName.SetTextColor(new Android.Graphics.Color(ContextCompat.GetColor(_mvxAndroidCurrentTopActivity.Activity, Resource.Color.white)));
+                txtName.Text = a.Agency_Name;
+                txtName.Gravity = GravityFlags.CenterVertical;
                 var param2 = new RelativeLayout.LayoutParams(RelativeLayout.LayoutParams.WrapContent, RelativeLayout.LayoutParams.WrapContent);
                 param2.AddRule(LayoutRules.RightOf, imageView.Id);
                 param2.AddRule(LayoutRules.CenterVertical);
                 // Keeps the name between the logo and the checkbox (id 3), so a long name cannot
                 // run under the checkbox.
                 param2.AddRule(LayoutRules.LeftOf, 3);
-                txtComment.LayoutParameters = param2;
-                step.AddView(txtComment);
+                txtName.LayoutParameters = param2;
+                row.AddView(txtName);
 
                 var chk = new CheckBox(act);
                 chk.Checked = isSelected;
@@ -398,14 +397,14 @@ namespace Renbevio.Droid.Infrastructure
                     else
                         localSelected.Add(a);
                 };
-                step.AddView(chk);
+                row.AddView(chk);
 
-                step.SetBackgroundResource(background);
-                step.Clickable = true;
+                row.SetBackgroundResource(background);
+                row.Clickable = true;
                 // A click on the row outside the checkbox updates the list and then toggles the
                 // box so the two stay in step. Toggle does not raise Click, so the list is not
                 // updated twice.
-                step.Click += delegate
+                row.Click += delegate
                 {
                     isSelected = localSelected.Any(x => x.ID == a.ID);
 
@@ -416,7 +415,7 @@ namespace Renbevio.Droid.Infrastructure
 
                     chk.Toggle();
                 };
-                linearlayout.AddView(step);
+                linearlayout.AddView(row);
 
 
                 odd = !odd;

@@ -111,17 +111,17 @@ namespace Renbevio.Droid.Infrastructure
 
                 //Step 2: create a new container layout
                 var relativeLayout = new RelativeLayout(mContext);
-                relativeLayout.LayoutParameters = new RelativeLayout.LayoutParams((int)ViewGroup.LayoutParams.MatchParent, (int)ViewGroup.LayoutParams.MatchParent);
+                relativeLayout.LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
                 //Step 3: add the original inflated view to the new wrapper layout
                 relativeLayout.AddView(mInflatedView);
 
                 //Step 4: create a progress bar
-                progressBar = new ProgressBar(mContext, null as Android.Util.IAttributeSet, Android.Resource.Attribute.ProgressBarStyleHorizontal);
+                progressBar = new ProgressBar(mContext, null, Android.Resource.Attribute.ProgressBarStyleHorizontal);
 
                 progressBar.Progress = 25;
 
-                progressBar.LayoutParameters = new RelativeLayout.LayoutParams((int)ViewGroup.LayoutParams.MatchParent, (int)ViewGroup.LayoutParams.WrapContent);
+                progressBar.LayoutParameters = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
                 progressBar.Indeterminate = true;
                 progressBar.Tag = "Progress";
 

@@ -74,8 +74,7 @@ namespace Renbevio.Droid.PlateformIntegration
                     InJustDecodeBounds = true
                 };
                 BitmapFactory.DecodeStream(stream, null, options);
-                var res = Math.Max(options.OutWidth, options.OutHeight);
-                return res;
+                return Math.Max(options.OutWidth, options.OutHeight);
             }
         }
 

@@ -185,7 +185,7 @@ namespace Renbevio.Droid.Services
 
 			// Works on a copy so changes to the caller's list during the loop don't affect this
 			// pass.
-			var item = new List<Client.Transport.General_Arround_Object>(_movingBusesPos);
+			var buses = new List<Client.Transport.General_Arround_Object>(_movingBusesPos);
 
 			var newPos = new List<Client.Transport.General_Arround_Object>();
 			var movedPos = new List<Client.Transport.General_Arround_Object>();
@@ -193,7 +193,7 @@ namespace Renbevio.Droid.Services
 
 			var deletedMarkers = new List<Marker>();
 
-			item.ForEach(busPos =>
+			buses.ForEach(busPos =>
 			{
 				var found = _movingBusesMarkers.Exists(m => m.Title.Equals(string.Format(BUS_TITLE_FORMAT,busPos.Route.Line,busPos.Description)) && m.Snippet.Equals(busPos.Name));
 
@@ -244,12 +244,12 @@ namespace Renbevio.Droid.Services
 
 			newPos.ForEach(g =>
 			{
-				var custom_stop = BitmapDescriptorFactory.FromResource(Resource.Drawable.custom_bus);
+				var custom_bus = BitmapDescriptorFactory.FromResource(Resource.Drawable.custom_bus);
 
 				var marker = new MarkerOptions();
 
 				marker.SetTitle(string.Format(BUS_TITLE_FORMAT,g.Route.Line,g.Description));
-				marker.SetIcon(custom_stop);
+				marker.SetIcon(custom_bus);
 				marker.SetPosition(new LatLng(g.Position.Lat, g.Position.Lon));
 				marker.SetSnippet(g.Name);
 
@@ -574,26 +574,26 @@ namespace Renbevio.Droid.Services
         public void OverlayMaker(string title, bool withZoom)
         {
             //erase previous
-            var m1 = _stopMarkers.FirstOrDefault(m => m.Item2.IsInfoWindowShown);
+            var previous = _stopMarkers.FirstOrDefault(m => m.Item2.IsInfoWindowShown);
 
-            if (m1 != null)
+            if (previous != null)
             {
-                m1.Item2.Remove();
-                _stopMarkers.Remove(m1);
+                previous.Item2.Remove();
+                _stopMarkers.Remove(previous);
 
                 //redraw with the regular stop icon
                 var marker = new MarkerOptions();
 
                 var custom_stop = BitmapDescriptorFactory.FromResource(Resource.Drawable.custom_stop);
                 marker.SetIcon(custom_stop);
-                marker.SetTitle(m1.Item2.Title);
-                marker.SetPosition(m1.Item2.Position);
+                marker.SetTitle(previous.Item2.Title);
+                marker.SetPosition(previous.Item2.Position);
                 marker.Anchor((float)0.5, (float)0.5);
 
                 var _Marker = _mapView.AddMarker(marker);
 
                 // The original shape id is kept so ClearRoute(shapeId) still finds the new marker.
-                _stopMarkers.Add(new Tuple<string, Marker>(m1.Item1, _Marker));
+                _stopMarkers.Add(new Tuple<string, Marker>(previous.Item1, _Marker));
             }
 
             // Only the first marker with this title is highlighted.

@@ -17,17 +17,17 @@ namespace Renbevio.Droid.Views
             base.OnViewModelSet();
             SetContentView(Resource.Layout.GamingView);
 
-            var _localWebView = FindViewById<WebView>(Resource.Id.gwebView);
-            _localWebView.SetWebViewClient(new WebViewClient());
-            _localWebView.Settings.DomStorageEnabled = true;
+            var webView = FindViewById<WebView>(Resource.Id.gwebView);
+            webView.SetWebViewClient(new WebViewClient());
+            webView.Settings.DomStorageEnabled = true;
             // App cache is pointed at this package's own cache folder.
-            _localWebView.Settings.SetAppCachePath("/data/data/" + PackageName + "/cache");
-            _localWebView.Settings.AllowFileAccess = true;
-            _localWebView.Settings.JavaScriptEnabled = true;
-            LoadView(_localWebView);
+            webView.Settings.SetAppCachePath("/data/data/" + PackageName + "/cache");
+            webView.Settings.AllowFileAccess = true;
+            webView.Settings.JavaScriptEnabled = true;
+            LoadView(webView);
         }
 
-        private async void LoadView(WebView _localWebView)
+        private async void LoadView(WebView webView)
         {
            
         }

@@ -197,7 +197,7 @@ namespace Renbevio.Droid.Views
                 _map.UiSettings.MyLocationButtonEnabled = true;
                 // Runtime permission checks exist only from API 23. The flag stops a second
                 // request on later resumes within this instance.
-                if ((int)Build.VERSION.SdkInt >= 23 && !permissionRequested)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.M && !permissionRequested)
                 {
                     var finePermission = CheckSelfPermission(Android.Manifest.Permission.AccessFineLocation);
                     var coarsePermission = CheckSelfPermission(Android.Manifest.Permission.AccessCoarseLocation);
@@ -237,7 +237,7 @@ namespace Renbevio.Droid.Views
                 if (localisation != localisations || IsFinishing)
                     return;
             }
-            var cameraUpdate = CameraUpdateFactory.NewLatLngZoom(new LatLng(((General_Position)_positionService.GetCurrentPos()).Lat, ((General_Position)_positionService.GetCurrentPos()).Lon), 16f);
+            var cameraUpdate = CameraUpdateFactory.NewLatLngZoom(new LatLng(_positionService.GetCurrentPos().Lat, _positionService.GetCurrentPos().Lon), 16f);
             _map.MoveCamera(cameraUpdate);
         }
 

@@ -26,9 +26,9 @@ namespace Renbevio.Droid.Controls.Adapters
                 // Problem submissions get a comment background drawn on top of their own layout,
                 // and it is set again on every bind.
                 case User_Feedback_Item.Feedback_Type.ProblemSubmit:
-                    var temp = base.GetBindableView(convertView, dataContext, parent, Resource.Layout.item_comment_problem);
-                    temp.SetBackgroundResource(Resource.Drawable.comment_background);
-                    return temp;
+                    var view = base.GetBindableView(convertView, dataContext, parent, Resource.Layout.item_comment_problem);
+                    view.SetBackgroundResource(Resource.Drawable.comment_background);
+                    return view;
                 case User_Feedback_Item.Feedback_Type.SetupFirst:
                     return base.GetBindableView(convertView, dataContext, parent, Resource.Layout.item_question);
                 case User_Feedback_Item.Feedback_Type.Comment:

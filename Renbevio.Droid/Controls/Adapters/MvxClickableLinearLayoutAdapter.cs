@@ -36,7 +36,7 @@ namespace Renbevio.Droid.Controls.Adapters
             // hook up a click listener
             view.SetOnClickListener(this);
             // set the view tag, so we know on click what the position was
-            view.Tag = (Java.Lang.Object)position;
+            view.Tag = position;
             return view;
         }
     }

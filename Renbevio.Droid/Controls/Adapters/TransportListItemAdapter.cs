@@ -84,23 +84,23 @@ namespace Renbevio.Droid.Controls.Adapters
         {
             var v = holder.ItemView;
 
-            var tripSuggestion = GetItem(position) as TransportIemViewModel;
+            var transportItem = GetItem(position) as TransportIemViewModel;
 
             // Other rows start white, so a recycled row's old stripe is not read back as a line
             // colour.
             v.SetBackgroundColor(Android.Graphics.Color.White);
-            if (tripSuggestion?.ItemType != null)
+            if (transportItem?.ItemType != null)
             {
-                if (tripSuggestion.ItemType == ItemType.Route)
+                if (transportItem.ItemType == ItemType.Route)
                 {
-                    var routeItemViewModel = tripSuggestion as RouteItemViewModel;
-                    int backgroundColor = routeItemViewModel.LineColor == null ? (int)Android.Graphics.Color.White.ToArgb() : routeItemViewModel.LineColor.ARGB;
+                    var routeItemViewModel = transportItem as RouteItemViewModel;
+                    int backgroundColor = routeItemViewModel.LineColor == null ? Android.Graphics.Color.White.ToArgb() : routeItemViewModel.LineColor.ARGB;
                     holder.ItemView.SetBackgroundColor(new Android.Graphics.Color(backgroundColor));
                 }
-                if (tripSuggestion.ItemType == ItemType.Schedule)
+                if (transportItem.ItemType == ItemType.Schedule)
                 {
-                    var scheduleItemViewModel = tripSuggestion as ScheduleItemViewModel;
-                    int backgroundColor = scheduleItemViewModel.LineColor == null ? (int)Android.Graphics.Color.White.ToArgb() : scheduleItemViewModel.LineColor.ARGB;
+                    var scheduleItemViewModel = transportItem as ScheduleItemViewModel;
+                    int backgroundColor = scheduleItemViewModel.LineColor == null ? Android.Graphics.Color.White.ToArgb() : scheduleItemViewModel.LineColor.ARGB;
                     holder.ItemView.SetBackgroundColor(new Android.Graphics.Color(backgroundColor));
                 }
             }
@@ -120,7 +120,7 @@ namespace Renbevio.Droid.Controls.Adapters
             {
                 var oldBackgroundColor = oldBackgroundColorDrawable.Color;
                 // Alpha 180 of 255 makes the line colour about 70% opaque.
-                oldBackgroundColor.A = (byte) 180;
+                oldBackgroundColor.A = 180;
 
                 var gd = new GradientDrawable(GradientDrawable.Orientation.BrTl,
                     new[] { oldBackgroundColor.ToArgb(), newBackgroundColor.ToArgb() });

@@ -8,8 +8,7 @@ namespace Renbevio.Droid.Services.LocationService
         {
             // Counts milliseconds since the Unix epoch, and the result's Kind is Unspecified. For
             // example, 86,400,000 gives the epoch plus one day.
-            var dateTime = new DateTime(1970, 1, 1).AddMilliseconds(Convert.ToDouble(time));
-            return dateTime;
+            return new DateTime(1970, 1, 1).AddMilliseconds(Convert.ToDouble(time));
         }
     }
 }
