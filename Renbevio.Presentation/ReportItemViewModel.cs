@@ -66,12 +66,12 @@ namespace Renbevio.Presentation
                     }
                     else 
                     {
-                        foreach (var allItems in SelectionItems)
+                        foreach (var option in SelectionItems)
                         {
-                            allItems.IsSelected = false;
+                            option.IsSelected = false;
                             // Setting IsSelected raises no change, so IconType is raised by hand
                             // for each cleared option and for the tapped one.
-                            allItems.RaisePropertyChanged(() => allItems.IconType);
+                            option.RaisePropertyChanged(() => option.IconType);
                         }
                         item.IsSelected = true;
                     }

@@ -15,7 +15,7 @@ public abstract class FeedbackItemViewModel: BaseViewModel
         private string _iconPath=string.Empty;
 
     public FeedbackItemViewModel() {
-        _fileStore = _fileStore = MvvmCross.Plugins.DownloadCache.MvxFileStoreHelper.SafeGetFileStore();
+        _fileStore = MvvmCross.Plugins.DownloadCache.MvxFileStoreHelper.SafeGetFileStore();
         ShowDetails = false;
     }
 

@@ -106,7 +106,7 @@ namespace Renbevio.Presentation.ViewModels
                                     // containing the value (case-sensitive) or by an exact
                                     // "number|headsign" pair, e.g. "12 | Centre" gives number "12"
                                     // and headsign "Centre".
-                                    var exprouteNum = route.LstStops.Where(s => s.Num.Contains(value)).Count() > 0;
+                                    var expstopNum = route.LstStops.Where(s => s.Num.Contains(value)).Count() > 0;
 
                                     var number = String.Empty;
                                     var headSign = String.Empty;
@@ -122,7 +122,7 @@ namespace Renbevio.Presentation.ViewModels
 
                                     var expheadSign = route.Headsign.Trim().Equals(headSign) && route.Num.Trim().Equals(number);
 
-                                    return exprouteNum || expheadSign;
+                                    return expstopNum || expheadSign;
                                 case ItemType.General:
                                     return o.Title.Equals(value);
                                 default:
@@ -346,8 +346,8 @@ namespace Renbevio.Presentation.ViewModels
                                 // A new general item is skipped only when its agency is selected
                                 // with a User_Stop_Selected display target; items with no matching
                                 // agency are still added.
-                                var agenc = _routesService.GetSelectedAgencies()?.Find(a => a.ID == g.Internal_Agency_ID);
-                                if (agenc?.Display_Target != Agency.Display_Target_Type.User_Stop_Selected)
+                                var agency = _routesService.GetSelectedAgencies()?.Find(a => a.ID == g.Internal_Agency_ID);
+                                if (agency?.Display_Target != Agency.Display_Target_Type.User_Stop_Selected)
                                 {
                                     this.Items.Add(new GeneralItemViewModel(g));
                                 }

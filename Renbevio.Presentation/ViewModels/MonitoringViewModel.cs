@@ -78,16 +78,16 @@ namespace Renbevio.Presentation.ViewModels
 
 				await Task.Delay(TEST_DELAY);
 
-				var todo2 = await _gateway.TestGetFlattenRoutes();
-				ProcessResult(todo2);
-				FlattenRoutes = WriteResult(todo2);
+				var resFlattenRoutes = await _gateway.TestGetFlattenRoutes();
+				ProcessResult(resFlattenRoutes);
+				FlattenRoutes = WriteResult(resFlattenRoutes);
 				RaisePropertyChanged(() => FlattenRoutes);
 
 				await Task.Delay(TEST_DELAY);
 
-				var todo3 = await _gateway.TestReports();
-				ProcessResult(todo3);
-				Reports = WriteResult(todo3);
+				var resReports = await _gateway.TestReports();
+				ProcessResult(resReports);
+				Reports = WriteResult(resReports);
 				RaisePropertyChanged(() => Reports);
 
 				await Task.Delay(TEST_FREQUENCY);

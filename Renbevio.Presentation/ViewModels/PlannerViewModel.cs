@@ -346,8 +346,7 @@ namespace Renbevio.Presentation.ViewModels
                 Items = new ObservableCollection<ItineraryViewModel>(lst);
                 RaisePropertyChanged(() => Items);
 
-                var origIt = string.Format("From: {0} - To:{1}", QueryStart, QueryDest);
-                _analyticsService.TrackEvent("Planner", "Request", origIt);
+                _analyticsService.TrackEvent("Planner", "Request", string.Format("From: {0} - To:{1}", QueryStart, QueryDest));
             }
             else
             {

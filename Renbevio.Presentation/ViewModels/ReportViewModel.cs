@@ -49,10 +49,8 @@ namespace Renbevio.Presentation.ViewModels
 			var qs = await _transportService.GetAllQuestionnaires();
 			if (qs != null && qs.Count > 0)
 			{
-				var ll = qs.OrderBy(q => q.Order_ID).Select(q => new QuestionnaireViewModel(q));
-				var ee = ll?.ToList();
 				// Questionnaires are shown in Order_ID order.
-				Questionnaires = new ObservableCollection<QuestionnaireViewModel>(ee);
+				Questionnaires = new ObservableCollection<QuestionnaireViewModel>(qs.OrderBy(q => q.Order_ID).Select(q => new QuestionnaireViewModel(q)).ToList());
 				RaisePropertyChanged(() => Questionnaires);
 			}
 			else
@@ -156,8 +154,7 @@ namespace Renbevio.Presentation.ViewModels
 					);
 					break;
 				case User_Feedback_Item.Feedback_Type.YESNO:
-					int i = item.YesNo ? 1 : 0;
-					iv.Add(i);
+					iv.Add(item.YesNo ? 1 : 0);
 					break;
 				case User_Feedback_Item.Feedback_Type.RATING:
 					iv.Add((int) item.Rating);

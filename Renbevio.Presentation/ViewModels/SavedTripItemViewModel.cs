@@ -1,7 +1,7 @@
 using Renbevio.Business.Services;
 using Renbevio.Common;
 using Renbevio.Presentation.Framework;
-using itinerary = TripPlanner.Itineraries;
+using TripPlanner;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using Newtonsoft.Json;
@@ -18,11 +18,11 @@ namespace Renbevio.Presentation.ViewModels
         {
             _plannerService = Mvx.Resolve<IPlannerService>();
             // The stored JSON is parsed once here; the display properties below read this copy.
-            Itinerary = JsonConvert.DeserializeObject<itinerary>(trip.Itinerary);
+            Itinerary = JsonConvert.DeserializeObject<Itineraries>(trip.Itinerary);
             SavedTripItem = trip;
         }
         public SavedTrip SavedTripItem { get; set; }
-        public itinerary Itinerary { get; set; }
+        public Itineraries Itinerary { get; set; }
 
         public string DateSaved
         {

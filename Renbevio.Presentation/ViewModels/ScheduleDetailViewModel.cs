@@ -176,8 +176,7 @@ namespace Renbevio.Presentation.ViewModels
                 // A stop with no scheduled times gets an empty ScheduleList.
                 if (!stop.Schedule_Time.Any())
                     return;
-                var ls = stop.Schedule_Time.OrderBy(x=>x).First();
-                var ht = ls;
+                var ht = stop.Schedule_Time.OrderBy(x=>x).First();
                 var list = new List<DateTime>();
                 foreach (var d1 in stop.Schedule_Time.OrderBy(x => x))
                 {

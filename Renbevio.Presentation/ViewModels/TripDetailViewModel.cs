@@ -49,7 +49,7 @@ namespace Renbevio.Presentation.ViewModels
             Itinerary = JsonConvert.DeserializeObject<Itineraries>(jsonObj);
 
             int num = 0;
-            Legs l1 = null;
+            Legs previousLeg = null;
             foreach(Legs l in Itinerary.legs)
             {
                 num += 1;
@@ -75,9 +75,8 @@ namespace Renbevio.Presentation.ViewModels
                             Items.Add(detailItem);
                         }
 
-                        TransportType kind = TransportType.Walk;
                         string walkInfos =DisplayInfos(duration, dist);
-                        var walkItem = new TripDetailItemViewModel(string.Empty, walkInfos, string.Empty, kind, TripDetailStep.Step, l);
+                        var walkItem = new TripDetailItemViewModel(string.Empty, walkInfos, string.Empty, TransportType.Walk, TripDetailStep.Step, l);
 
                         Items.Add(walkItem);
 
@@ -109,14 +108,13 @@ namespace Renbevio.Presentation.ViewModels
                             arr = TripDetailStep.Arrival;
                         else
                             arr = TripDetailStep.StepStart;
-                        TransportType busKind = TransportType.Bus;
                         var busDepItem = new TripDetailItemViewModel(fromHour, fromName, string.Empty, TransportType.Station, dep, null);
-                        var busItem = new TripDetailItemViewModel(string.Empty, busInfos, string.Empty, busKind, TripDetailStep.Line, l);
+                        var busItem = new TripDetailItemViewModel(string.Empty, busInfos, string.Empty, TransportType.Bus, TripDetailStep.Line, l);
                         var busArrItem = new TripDetailItemViewModel(toHour, toName, string.Empty, TransportType.Station, arr, null);
 
                         // Two rides in a row get an empty spacer row between them; after a walk
                         // the walk row already separates them.
-                        if (l1 != null && !l1.mode.Equals("WALK"))
+                        if (previousLeg != null && !previousLeg.mode.Equals("WALK"))
                         {
                             var emptySpace = new TripDetailItemViewModel(string.Empty, string.Empty, string.Empty, TransportType.Station, TripDetailStep.Step, null);
                             Items.Add(emptySpace);
@@ -144,12 +142,11 @@ namespace Renbevio.Presentation.ViewModels
                             l_arr = TripDetailStep.Arrival;
                         else
                             l_arr = TripDetailStep.StepStart;
-                        TransportType l_busKind = TransportType.Train;
                         TripDetailItemViewModel l_busDepItem = new TripDetailItemViewModel(l_fromHour, l_fromName, string.Empty, TransportType.Station, l_dep, null);
-                        var l_busItem = new TripDetailItemViewModel(string.Empty, l_busInfos, string.Empty, l_busKind, TripDetailStep.Line, l);
+                        var l_busItem = new TripDetailItemViewModel(string.Empty, l_busInfos, string.Empty, TransportType.Train, TripDetailStep.Line, l);
                         var l_busArrItem = new TripDetailItemViewModel(l_toHour, l_toName, string.Empty, TransportType.Station, l_arr, null);
 
-                        if(l1 != null && !l1.mode.Equals("WALK"))
+                        if(previousLeg != null && !previousLeg.mode.Equals("WALK"))
                         {
                             var emptySpace = new TripDetailItemViewModel(string.Empty, string.Empty, string.Empty, TransportType.Station, TripDetailStep.Step, null);
                             Items.Add(emptySpace);
@@ -162,7 +159,7 @@ namespace Renbevio.Presentation.ViewModels
                         break;
                 }
                 // Remembers the previous leg for the spacer check on the next ride.
-                l1 = l;
+                previousLeg = l;
             }
 
             RaisePropertyChanged(() => Items);
